@@ -1,5 +1,4 @@
 #region
-using TrophyBuffs.TBuffs.Configurations.Enhanced;
 using UnityEngine;
 #endregion
 
