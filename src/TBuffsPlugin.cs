@@ -38,6 +38,24 @@ namespace TrophyBuffs
 		private static ConfigEntry<Toggle> serverConfigLocked = null!;
 		public static String ConnectionError = "";
         public static bool hasLumberjacking = false;
+        public static bool hasBlacksmithingMod = false;
+        public static bool hasBuildingMod = false;
+        public static bool hasClimbingMod = false;
+        public static bool hasCookingMod = false;
+        public static bool hasFarmingMod = false;
+        public static bool hasFermenterSkillMod = false;
+        public static bool hasForagingMod = false;
+        public static bool hasHerbalistMod = false;
+        public static bool hasHuntingMod = false;
+        public static bool hasJewelcraftingMod = false;
+        public static bool hasMiningMod = false;
+        public static bool hasPackHorseMod = false;
+        public static bool hasRanchingMod = false;
+        public static bool hasSailingMod = false;
+        public static bool hasTenacityMod = false;
+        public static bool hasThirdEyeMod = false;
+        public static bool hasVitalityMod = false;
+        public static bool hasSoulCatcher = false;
 
 
         //trophies bundle

@@ -63,7 +63,8 @@ public class MessageHud : MonoBehaviour
 
 public class EffectList
 {
-    public GameObject[] Create(Vector3 basePos, Quaternion baseRot) => Array.Empty<GameObject>();
+    public GameObject[] Create(Vector3 basePos, Quaternion baseRot, Transform baseParent = null, float scale = 1f, int variant = -1) =>
+        Array.Empty<GameObject>();
 }
 
 public class ZSyncAnimation : MonoBehaviour
@@ -93,12 +94,12 @@ public class SEMan
 
     public SEMan(Character character) => m_character = character;
 
-    public StatusEffect AddStatusEffect(StatusEffect statusEffect)
+    public StatusEffect AddStatusEffect(StatusEffect statusEffect, bool resetTime = false, int itemLevel = 0, float skillLevel = 0f)
     {
         StatusEffect active = m_statusEffects.FirstOrDefault(se => se.name == statusEffect.name);
         if (active != null)
         {
-            active.m_time = 0f;
+            if (resetTime) active.m_time = 0f;
             return active;
         }
         active = UnityEngine.Object.Instantiate(statusEffect);
@@ -268,6 +269,7 @@ public class ItemDrop : MonoBehaviour
         public class SharedData
         {
             public string m_name = "";
+            public string m_description = "";
             public PieceTable m_buildPieces;
         }
 
@@ -325,4 +327,15 @@ public class Recipe : ScriptableObject
     public CraftingStation m_craftingStation;
     public int m_minStationLevel = 1;
     public Piece.Requirement[] m_resources = Array.Empty<Piece.Requirement>();
+}
+
+public static class StringExtensionMethods
+{
+    /// <summary>A hash of the text that is the same in every run (FNV-1a).</summary>
+    public static int GetStableHashCode(this string str)
+    {
+        uint hash = 2166136261;
+        foreach (char c in str) hash = (hash ^ c) * 16777619;
+        return (int)hash;
+    }
 }

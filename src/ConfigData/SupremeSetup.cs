@@ -1,6 +1,6 @@
 using BepInEx.Configuration;
 
-namespace TrophyBuffs.ConfigData
+namespace TrophyBuffs.TBuffs.ConfigData
 {
   /// <summary>
   /// Static holder for the per-skill config entries granted by supreme trophies. Init must run
@@ -19,7 +19,7 @@ namespace TrophyBuffs.ConfigData
     SupremeSwordsBonus, SupremeWoodcuttingBonus, SupremeBlacksmithingBonus, SupremeBuildingBonus, SupremeHerbalistBonus, SupremeCookingBonus,
     SupremeFarmingBonus, SupremeFermentingBonus, SupremeForagingBonus, SupremeHuntingBonus, SupremeJewelcraftingBonus, SupremeMiningBonus,
     SupremePackHorseBonus, SupremeRanchingBonus, SupremeSailingBonus, SupremeTenacityBonus, SupremeThirdEyeBonus, SupremeVitalityBonus,
-    SupremeSoulCatcherBonus;
+    SupremeSoulCatcherBonus, SupremeClimbingBonus;
 
     /// <summary>
     /// The leading number in the section name sets where this group sits among the other config
@@ -38,135 +38,135 @@ namespace TrophyBuffs.ConfigData
 
       // Vanilla skills are always registered, each with a default of 5 and an allowed range of 1
       // to 10.
-      SupremeAxesBonus = Plugin._instance.config(SupremeSection, "Axes Skill", 5,
+      SupremeAxesBonus = TBuffsPlugin._instance.config(SupremeSection, "Axes Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeBlockingBonus = Plugin._instance.config(SupremeSection, "Blocking Skill", 5,
+      SupremeBlockingBonus = TBuffsPlugin._instance.config(SupremeSection, "Blocking Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeBloodMagicBonus = Plugin._instance.config(SupremeSection, "Blood Magic Skill", 5,
+      SupremeBloodMagicBonus = TBuffsPlugin._instance.config(SupremeSection, "Blood Magic Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeBowsBonus = Plugin._instance.config(SupremeSection, "Bows Skill", 5,
+      SupremeBowsBonus = TBuffsPlugin._instance.config(SupremeSection, "Bows Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeClubsBonus = Plugin._instance.config(SupremeSection, "Clubs Skill", 5,
+      SupremeClubsBonus = TBuffsPlugin._instance.config(SupremeSection, "Clubs Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeCrossbowsBonus = Plugin._instance.config(SupremeSection, "Crossbows Skill", 5,
+      SupremeCrossbowsBonus = TBuffsPlugin._instance.config(SupremeSection, "Crossbows Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeElementalMagicBonus = Plugin._instance.config(SupremeSection, "Elemental Magic Skill", 5,
+      SupremeElementalMagicBonus = TBuffsPlugin._instance.config(SupremeSection, "Elemental Magic Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeFistBonus = Plugin._instance.config(SupremeSection, "Fist Skill", 5,
+      SupremeFistBonus = TBuffsPlugin._instance.config(SupremeSection, "Fist Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeFishingBonus = Plugin._instance.config(SupremeSection, "Fishing Skill", 5,
+      SupremeFishingBonus = TBuffsPlugin._instance.config(SupremeSection, "Fishing Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeJumpBonus = Plugin._instance.config(SupremeSection, "Jump Skill", 5,
+      SupremeJumpBonus = TBuffsPlugin._instance.config(SupremeSection, "Jump Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeKnivesBonus = Plugin._instance.config(SupremeSection, "Knives Skill", 5,
+      SupremeKnivesBonus = TBuffsPlugin._instance.config(SupremeSection, "Knives Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremePickaxesBonus = Plugin._instance.config(SupremeSection, "Pickaxes Skill", 5,
+      SupremePickaxesBonus = TBuffsPlugin._instance.config(SupremeSection, "Pickaxes Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeRidingBonus = Plugin._instance.config(SupremeSection, "Riding Skill", 5,
+      SupremeRidingBonus = TBuffsPlugin._instance.config(SupremeSection, "Riding Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeRunBonus = Plugin._instance.config(SupremeSection, "Run Skill", 5,
+      SupremeRunBonus = TBuffsPlugin._instance.config(SupremeSection, "Run Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremePolearmsBonus = Plugin._instance.config(SupremeSection, "Polearms Skill", 5,
+      SupremePolearmsBonus = TBuffsPlugin._instance.config(SupremeSection, "Polearms Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeSneakBonus = Plugin._instance.config(SupremeSection, "Sneak Skill", 5,
+      SupremeSneakBonus = TBuffsPlugin._instance.config(SupremeSection, "Sneak Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeSpearsBonus = Plugin._instance.config(SupremeSection, "Spears Skill", 5,
+      SupremeSpearsBonus = TBuffsPlugin._instance.config(SupremeSection, "Spears Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeSwimBonus = Plugin._instance.config(SupremeSection, "Swim Skill", 5,
+      SupremeSwimBonus = TBuffsPlugin._instance.config(SupremeSection, "Swim Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
-      SupremeSwordsBonus = Plugin._instance.config(SupremeSection, "Swords Skill", 5,
+      SupremeSwordsBonus = TBuffsPlugin._instance.config(SupremeSection, "Swords Skill", 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       // Woodcutting shares one field with the lumberjacking add-on's skill, but the key changes,
       // so installing or removing that add-on starts a new config entry with the default value
       // instead of reusing the old one.
-      SupremeWoodcuttingBonus = Plugin._instance.config(SupremeSection, Plugin._hasLumberjackingMod ? "Lumberjacking Skill" : "Woodcutting Skill" , 5,
+      SupremeWoodcuttingBonus = TBuffsPlugin._instance.config(SupremeSection, TBuffsPlugin.hasLumberjacking ? "Lumberjacking Skill" : "Woodcutting Skill" , 5,
           new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       // Skills from other add-ons are only registered when that add-on is present, so the config
       // file lists no options that could never apply.
-      if (Plugin._hasBlacksmithingMod)
+      if (TBuffsPlugin.hasBlacksmithingMod)
       {
-        SupremeBlacksmithingBonus = Plugin._instance.config(SupremeSection, "Blacksmithing Skill", 5,
+        SupremeBlacksmithingBonus = TBuffsPlugin._instance.config(SupremeSection, "Blacksmithing Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasBuildingMod)
+      if (TBuffsPlugin.hasBuildingMod)
       {
-        SupremeBuildingBonus = Plugin._instance.config(SupremeSection, "Building Skill", 5,
+        SupremeBuildingBonus = TBuffsPlugin._instance.config(SupremeSection, "Building Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasHerbalistMod)
+      if (TBuffsPlugin.hasHerbalistMod)
       {
-        SupremeHerbalistBonus = Plugin._instance.config(SupremeSection, "Herbalist Skill", 5,
+        SupremeHerbalistBonus = TBuffsPlugin._instance.config(SupremeSection, "Herbalist Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasCookingMod)
+      if (TBuffsPlugin.hasCookingMod)
       {
-        SupremeCookingBonus = Plugin._instance.config(SupremeSection, "Cooking Skill", 5,
+        SupremeCookingBonus = TBuffsPlugin._instance.config(SupremeSection, "Cooking Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasFarmingMod)
+      if (TBuffsPlugin.hasFarmingMod)
       {
-        SupremeFarmingBonus = Plugin._instance.config(SupremeSection, "Farming Skill", 5,
+        SupremeFarmingBonus = TBuffsPlugin._instance.config(SupremeSection, "Farming Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasFermentingMod)
+      if (TBuffsPlugin.hasFermenterSkillMod)
       {
-        SupremeFermentingBonus = Plugin._instance.config(SupremeSection, "Fermenting Skill", 5,
+        SupremeFermentingBonus = TBuffsPlugin._instance.config(SupremeSection, "Fermenting Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasForagingMod)
+      if (TBuffsPlugin.hasForagingMod)
       {
-        SupremeForagingBonus = Plugin._instance.config(SupremeSection, "Foraging Skill", 5,
+        SupremeForagingBonus = TBuffsPlugin._instance.config(SupremeSection, "Foraging Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasJewelcraftingMod)
+      if (TBuffsPlugin.hasJewelcraftingMod)
       {
-        SupremeJewelcraftingBonus = Plugin._instance.config(SupremeSection, "Jewelcrafting Skill", 5,
+        SupremeJewelcraftingBonus = TBuffsPlugin._instance.config(SupremeSection, "Jewelcrafting Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasMiningMod)
+      if (TBuffsPlugin.hasMiningMod)
       {
-        SupremeMiningBonus = Plugin._instance.config(SupremeSection, "Mining Skill", 5,
+        SupremeMiningBonus = TBuffsPlugin._instance.config(SupremeSection, "Mining Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasPackHorseMod)
+      if (TBuffsPlugin.hasPackHorseMod)
       {
-        SupremePackHorseBonus = Plugin._instance.config(SupremeSection, "PackHorse Skill", 5,
+        SupremePackHorseBonus = TBuffsPlugin._instance.config(SupremeSection, "PackHorse Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasRanchingMod)
+      if (TBuffsPlugin.hasRanchingMod)
       {
-        SupremeRanchingBonus = Plugin._instance.config(SupremeSection, "Ranching Skill", 5,
+        SupremeRanchingBonus = TBuffsPlugin._instance.config(SupremeSection, "Ranching Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasSailingMod)
+      if (TBuffsPlugin.hasSailingMod)
       {
-        SupremeSailingBonus = Plugin._instance.config(SupremeSection, "Sailing Skill", 5,
+        SupremeSailingBonus = TBuffsPlugin._instance.config(SupremeSection, "Sailing Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasTenacityMod)
+      if (TBuffsPlugin.hasTenacityMod)
       {
-        SupremeTenacityBonus = Plugin._instance.config(SupremeSection, "Tenacity Skill", 5,
+        SupremeTenacityBonus = TBuffsPlugin._instance.config(SupremeSection, "Tenacity Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasThirdEyeMod)
+      if (TBuffsPlugin.hasThirdEyeMod)
       {
-        SupremeThirdEyeBonus = Plugin._instance.config(SupremeSection, "ThirdEye Skill", 5,
+        SupremeThirdEyeBonus = TBuffsPlugin._instance.config(SupremeSection, "ThirdEye Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasVitalityMod)
+      if (TBuffsPlugin.hasVitalityMod)
       {
-        SupremeVitalityBonus = Plugin._instance.config(SupremeSection, "Vitality Skill", 5,
+        SupremeVitalityBonus = TBuffsPlugin._instance.config(SupremeSection, "Vitality Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
-      if (Plugin._hasHuntingMod)
+      if (TBuffsPlugin.hasHuntingMod)
       {
-        SupremeHuntingBonus = Plugin._instance.config(SupremeSection, "Hunting Skill", 5,
+        SupremeHuntingBonus = TBuffsPlugin._instance.config(SupremeSection, "Hunting Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
       // Unlike the other flags, this one has no Mod suffix, but it guards its entry the same way.
-      if (Plugin._hasSoulCatcher)
+      if (TBuffsPlugin.hasSoulCatcher)
       {
-        SupremeSoulCatcherBonus = Plugin._instance.config(SupremeSection, "SoulCatcher Skill", 5,
+        SupremeSoulCatcherBonus = TBuffsPlugin._instance.config(SupremeSection, "SoulCatcher Skill", 5,
             new ConfigDescription(SupremeDescription, new AcceptableValueRange<int>(1, 10)), true);
       }
     }

@@ -1,5 +1,5 @@
 using HarmonyLib;
-using TrophyBuffs.Functions;
+using TrophyBuffs.TBuffs.Utils;
 
 namespace TrophyBuffs.Patches
 {
@@ -36,8 +36,8 @@ namespace TrophyBuffs.Patches
       {
         // Both handlers get every enhanced or supreme item and are expected to ignore the kind
         // that does not belong to them.
-        UseEnhancedTrophy.Init(__instance, inventory, item, ___m_zanim);
-        UseSupremeTrophy.Init(__instance, inventory, item, ___m_zanim);
+        EnhancedUseItem.Init(__instance, inventory, item, ___m_zanim);
+        SupremeUseItem.Init(__instance, inventory, item, ___m_zanim);
         return;
       }
       //Handles usage trophy buffs
@@ -52,8 +52,8 @@ namespace TrophyBuffs.Patches
         }
 
         // As above, both the basic and advanced handlers see every matching trophy.
-        UseBasicTrophy.Init(__instance, inventory, item, ___m_zanim);
-        UseAdvanceTrophy.Init(__instance, inventory, item, ___m_zanim);
+        BasicUseItem.Init(__instance, inventory, item, ___m_zanim);
+        AdvancedUseItem.Init(__instance, inventory, item, ___m_zanim);
       }
 
 

@@ -96,10 +96,10 @@ internal abstract class AdvanceSetup
             new ConfigDescription(AdvanceBuffDescription, new AcceptableValueRange<int>(1, 10)));
         AdvanceSwordsBonus = TBuffsPlugin._instance.config(AdvanceBuffsSection, "Advance Swords+ Buff", 5,
             new ConfigDescription(AdvanceBuffDescription, new AcceptableValueRange<int>(1, 10)));
-        // The config key depends on hasLumberjackingMod, so that flag must be set before Init.
+        // The config key depends on hasLumberjacking, so that flag must be set before Init.
         // When the companion mod is added or removed, a value saved under the other key is not
         // carried over, and the default of 5 applies again.
-        AdvanceWoodcuttingBonus = TBuffsPlugin._instance.config(AdvanceBuffsSection, TBuffsPlugin.hasLumberjackingMod ? "Advance Lumberjacking+ Buff" : "Advance Woodcutting+ Buff", 5,
+        AdvanceWoodcuttingBonus = TBuffsPlugin._instance.config(AdvanceBuffsSection, TBuffsPlugin.hasLumberjacking ? "Advance Lumberjacking+ Buff" : "Advance Woodcutting+ Buff", 5,
             new ConfigDescription(AdvanceBuffDescription, new AcceptableValueRange<int>(1, 10)));
     }
 }

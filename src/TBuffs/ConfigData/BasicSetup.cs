@@ -93,10 +93,10 @@ internal abstract class BasicSetup
             new ConfigDescription(BasicBuffDescription, new AcceptableValueRange<int>(1, 5)));
         BasicSwordsBonus = TBuffsPlugin._instance.config(BasicBuffSection, "Basic Swords+ Buff", 3,
             new ConfigDescription(BasicBuffDescription, new AcceptableValueRange<int>(1, 5)));
-        // The key switches to "Lumberjacking" when hasLumberjackingMod is true, so that flag must
+        // The key switches to "Lumberjacking" when hasLumberjacking is true, so that flag must
         // be known before Init. A value stored under the other key is not used after the switch,
         // and the default of 3 applies instead.
-        BasicWoodcuttingBonus = TBuffsPlugin._instance.config(BasicBuffSection, TBuffsPlugin.hasLumberjackingMod ? "Basic Lumberjacking+ Buff" : "Basic Woodcutting+ Buff", 3,
+        BasicWoodcuttingBonus = TBuffsPlugin._instance.config(BasicBuffSection, TBuffsPlugin.hasLumberjacking ? "Basic Lumberjacking+ Buff" : "Basic Woodcutting+ Buff", 3,
             new ConfigDescription(BasicBuffDescription, new AcceptableValueRange<int>(1, 5)));
     }
 }

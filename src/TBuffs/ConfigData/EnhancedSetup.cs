@@ -115,7 +115,7 @@ internal abstract class EnhancedSetup
         // The key depends on whether the lumberjacking mod is present, so the same entry is stored
         // under "Lumberjacking Skill" or "Woodcutting Skill"; a value saved under one name is not
         // read back if the mod is added or removed later.
-        EnhancedWoodcuttingBonus = TBuffsPlugin._instance.config(EnhancedSection, TBuffsPlugin.hasLumberjackingMod ? "Lumberjacking Skill" : "Woodcutting Skill", 3,
+        EnhancedWoodcuttingBonus = TBuffsPlugin._instance.config(EnhancedSection, TBuffsPlugin.hasLumberjacking ? "Lumberjacking Skill" : "Woodcutting Skill", 3,
             new ConfigDescription(EnhancedDescription, new AcceptableValueRange<int>(1, 5)), true);
 
         // Each mod-dependent entry is created only when its flag is set, so the field keeps the

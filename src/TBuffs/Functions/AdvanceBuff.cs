@@ -2,7 +2,7 @@ using TrophyBuffs.TBuffs;
 using UnityEngine;
 using static Skills;
 
-namespace TrophyBuffs.TBuffs.Functions
+namespace TrophyBuffs.TBuffs
 {
     /// <summary>
     /// Static holder for one method per skill boost. Each method looks up a registered status
@@ -260,7 +260,7 @@ namespace TrophyBuffs.TBuffs.Functions
             se_aw.m_ttl = awcd;
             // The flag picks whether the messages say Lumberjacking or Woodcutting. It is read
             // each time this method runs, so the text follows the flag's value at that moment.
-            if (TBuffsPlugin.hasLumberjackingMod)
+            if (TBuffsPlugin.hasLumberjacking)
             {
                 se_aw.m_startMessageType = MessageHud.MessageType.Center;
                 se_aw.m_startMessage = $"<size=28>Advance Lumberjacking+ buff started, +{ConfigData.AdvanceSetup.AdvanceWoodcuttingBonus.Value} Lumberjacking Skill applied.</size>";

@@ -330,7 +330,7 @@ namespace TrophyBuffs.TBuffs.Functions
             // When the lumberjacking add-on is present, the player sees the skill called
             // Lumberjacking, so the messages use that name while the bonus still comes from
             // BasicWoodcuttingBonus.
-            if(TBuffsPlugin.hasLumberjackingMod)
+            if(TBuffsPlugin.hasLumberjacking)
             {
                 mySEać.m_startMessageType = MessageHud.MessageType.Center;
                 mySEać.m_startMessage = string.Format("<size=28>Basic Lumberjacking+ buff started, +{0} Lumberjacking Skill applied.</size>", ConfigData.BasicSetup.BasicWoodcuttingBonus.Value);

@@ -64,7 +64,7 @@ namespace TrophyBuffs.TBuffs.Functions
 			// The woodcutting pair is registered in exactly one of the two branches. The ids stay
 			// the same either way and only the display names change, so anything looking up these
 			// effects by id works whether or not the companion add-on is present.
-			if (TBuffsPlugin.hasLumberjackingMod)
+			if (TBuffsPlugin.hasLumberjacking)
 			{
 				objectDB.m_StatusEffects.Add(TBuffsHelper.CreateStatusEffects("seltetor_basic_woodcutting", "Basic Lumberjacking+", (from x in Resources.FindObjectsOfTypeAll<Sprite>() where x.name == "skill_woodcutting" select x).LastOrDefault()));
 				objectDB.m_StatusEffects.Add(TBuffsHelper.CreateStatusEffects("seltetor_advance_woodcutting", "Advance Lumberjacking+", (from x in Resources.FindObjectsOfTypeAll<Sprite>() where x.name == "skill_woodcutting" select x).LastOrDefault()));
@@ -73,7 +73,7 @@ namespace TrophyBuffs.TBuffs.Functions
 				// when the companion add-on is present, so new entries belong above the if.
 				return;
 			}
-			// This branch is reached only when hasLumberjackingMod is false; it registers the same
+			// This branch is reached only when hasLumberjacking is false; it registers the same
 			// two ids with the default Woodcutting labels.
 			objectDB.m_StatusEffects.Add(TBuffsHelper.CreateStatusEffects("seltetor_basic_woodcutting", "Basic Woodcutting+", (from x in Resources.FindObjectsOfTypeAll<Sprite>() where x.name == "skill_woodcutting" select x).LastOrDefault()));
 			objectDB.m_StatusEffects.Add(TBuffsHelper.CreateStatusEffects("seltetor_advance_woodcutting", "Advance Woodcutting+", (from x in Resources.FindObjectsOfTypeAll<Sprite>() where x.name == "skill_woodcutting" select x).LastOrDefault()));

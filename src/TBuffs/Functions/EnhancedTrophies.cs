@@ -38,7 +38,7 @@ namespace TrophyBuffs.TBuffs.Functions
             // The mod flag is read only here, at Init. It decides which label the description uses
             // for the rest of the session. Installing or removing that mod later has no effect
             // until the next start.
-            if (TBuffsPlugin.hasLumberjackingMod)
+            if (TBuffsPlugin.hasLumberjacking)
             {
                 // Both branches read EnhancedWoodcuttingBonus and differ only in the label. With
                 // the lumberjacking mod present, the same number is shown as a Lumberjacking bonus
@@ -275,7 +275,7 @@ namespace TrophyBuffs.TBuffs.Functions
             // Frost Troll follows the Abomination pattern. Both branches read
             // EnhancedWoodcuttingBonus and only the label differs. One change to that entry
             // therefore rewrites both trophies.
-            if (TBuffsPlugin.hasLumberjackingMod)
+            if (TBuffsPlugin.hasLumberjacking)
             {
                 EnhancedSetup.EnhancedWoodcuttingBonus.SettingChanged += (a, c) =>
                 {

@@ -60,7 +60,7 @@ internal abstract class SupremeTrophies
         ItemDrop.ItemData.SharedData ABO_FEARofHEIGHTS = CreateSupremeTrophy("Abomination", "TrophyAbomination");
         // Both branches use the same config entry and differ only in the skill name shown. The
         // add-on flags are read once here, so a later change to them has no effect on the text.
-        if (TBuffsPlugin.hasLumberjackingMod)
+        if (TBuffsPlugin.hasLumberjacking)
             AddSkillBonus(ABO_FEARofHEIGHTS, SupremeWoodcuttingBonus, "Lumberjacking");
         else
             AddSkillBonus(ABO_FEARofHEIGHTS, SupremeWoodcuttingBonus, "Woodcutting");
@@ -110,7 +110,7 @@ internal abstract class SupremeTrophies
             AddSkillBonus(FEN_JUMPpOUNCE, SupremeFistBonus, "Fist");
 
         ItemDrop.ItemData.SharedData FRO_VOIDWALKER = CreateSupremeTrophy("FrostTroll", "TrophyFrostTroll");
-        if (TBuffsPlugin.hasLumberjackingMod)
+        if (TBuffsPlugin.hasLumberjacking)
             AddSkillBonus(FRO_VOIDWALKER, SupremeWoodcuttingBonus, "Lumberjacking");
         else
             AddSkillBonus(FRO_VOIDWALKER, SupremeWoodcuttingBonus, "Woodcutting");
@@ -150,7 +150,7 @@ internal abstract class SupremeTrophies
 
         ItemDrop.ItemData.SharedData GRW_WEIGHTLESS = CreateSupremeTrophy("Growth", "TrophyGrowth");
         if (TBuffsPlugin.hasFermenterSkillMod)
-            AddSkillBonus(GRW_WEIGHTLESS, SupremeFermenterSkillBonus, "FermenterSkill");
+            AddSkillBonus(GRW_WEIGHTLESS, SupremeFermentingBonus, "FermenterSkill");
         else
             AddSkillBonus(GRW_WEIGHTLESS, SupremeBlockingBonus, "Blocking");
 

@@ -555,7 +555,7 @@ abstract class UseEnhancedTrophy
                 // Only when the Lumberjacking add-on is present is its skill raised in place of
                 // vanilla WoodCutting. Either way, the amount is the woodcutting bonus from
                 // config.
-                if (TBuffsPlugin.hasLumberjackingMod)
+                if (TBuffsPlugin.hasLumberjacking)
                 {
                     // Skills from other add-ons have no named SkillType. The key is Math.Abs of
                     // the stable hash of the skill name, cast to SkillType. The string must
@@ -1446,7 +1446,7 @@ abstract class UseEnhancedTrophy
 
                 // This trophy duplicates the FrostTroll case: it raises Lumberjacking or
                 // WoodCutting with the same woodcutting bonus.
-                if (TBuffsPlugin.hasLumberjackingMod)
+                if (TBuffsPlugin.hasLumberjacking)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Lumberjacking")), out Skills.Skill currentWoodCuttingBonusLum);
 

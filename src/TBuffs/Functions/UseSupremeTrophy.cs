@@ -506,7 +506,7 @@ internal abstract class UseSupremeTrophy
                 // When the Lumberjacking add-on is detected, this trophy raises that skill instead
                 // of built-in WoodCutting. Both use the same Woodcutting bonus value, so one
                 // setting governs both outcomes.
-                if (TBuffsPlugin.hasLumberjackingMod)
+                if (TBuffsPlugin.hasLumberjacking)
                 {
                     // Add-on skills have no named SkillType value, so the key is formed from the
                     // absolute stable hash of the skill name. The string must match the name
@@ -618,7 +618,7 @@ internal abstract class UseSupremeTrophy
                     }
                     else
                     {
-                        var supremeFermenterSkillBonus = SupremeFermenterSkillBonus.Value;
+                        var supremeFermenterSkillBonus = SupremeFermentingBonus.Value;
                         humanoid.GetSkills().CheatRaiseSkill("FermenterSkill", supremeFermenterSkillBonus, false);
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>FermenterSkill Skill</color> level increased by +{supremeFermenterSkillBonus}</size>", 0, null);
                     }
@@ -1174,7 +1174,7 @@ internal abstract class UseSupremeTrophy
             // This trophy follows exactly the same path as FrostTroll: Lumberjacking when that
             // add-on is present, WoodCutting otherwise, and the Woodcutting bonus either way.
             case "BTB_SupremeTrophy_Abomination":
-                if (TBuffsPlugin.hasLumberjackingMod)
+                if (TBuffsPlugin.hasLumberjacking)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Lumberjacking".GetStableHashCode()), out var lumberjackingSkill);
                     if (lumberjackingSkill.m_level >= 100)

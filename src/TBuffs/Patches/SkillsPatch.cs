@@ -1,5 +1,5 @@
 using HarmonyLib;
-using TrophyBuffs.TBuffs.ConfigData;
+using TrophyBuffs.TBuffs.Utils;
 
 namespace TrophyBuffs.TBuffs.Patches
 {
@@ -44,7 +44,7 @@ namespace TrophyBuffs.TBuffs.Patches
                             // Worked example: with m_level 20 and a configured bonus of 10, the
                             // value 30 is handed to ModifySkillLevel. Whatever that call produces
                             // from 30 becomes the reported level.
-                            Axes += BasicSetup.BasicAxesBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                            Axes += BasicConfigSetup.basicAxesBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                             // ModifySkillLevel takes the level by ref and may change it in place.
                             // The adjusted value must be read back only after this call.
                             __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Axes);
@@ -64,7 +64,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_axes"))
                     {
 
-                        Axes += AdvanceSetup.AdvanceAxesBonus.Value;
+                        Axes += AdvanceConfigSetup.advanceAxesBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Axes);
                         __result = Axes;
 
@@ -93,7 +93,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_blocking"))
                     {
                                               
-                        Blocking += BasicSetup.BasicBlockingBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Blocking += BasicConfigSetup.basicBlockingBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                             __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Blocking);
                             __result = Blocking; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
                         
@@ -108,7 +108,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_blocking"))
                     {
 
-                            Blocking += AdvanceSetup.AdvanceBlockingBonus.Value;
+                            Blocking += AdvanceConfigSetup.advanceBlockingBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Blocking);
                         __result = Blocking;
                         
@@ -133,7 +133,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_bloodmagic"))
                     {
                                               
-                        BloodMagic += BasicSetup.BasicBloodMagicBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        BloodMagic += BasicConfigSetup.basicBloodMagicBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                             __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref BloodMagic);
                             __result = BloodMagic; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -147,7 +147,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_bloodmagic"))
                     {
 
-                            BloodMagic += AdvanceSetup.AdvanceBloodMagicBonus.Value;
+                            BloodMagic += AdvanceConfigSetup.advanceBloodMagicBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref BloodMagic);
                         __result = BloodMagic;
                         
@@ -172,7 +172,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_bows"))
                     {
                                               
-                        Bows += BasicSetup.BasicBowsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Bows += BasicConfigSetup.basicBowsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                             __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Bows);
                             __result = Bows; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -185,7 +185,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_bows"))
                     {
-                            Bows += AdvanceSetup.AdvanceBowsBonus.Value;
+                            Bows += AdvanceConfigSetup.advanceBowsBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Bows);
                         __result = Bows;
                         
@@ -209,7 +209,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_clubs"))
                     {
                                               
-                        Clubs += BasicSetup.BasicClubsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Clubs += BasicConfigSetup.basicClubsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Clubs);
                          __result = Clubs; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -222,7 +222,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_clubs"))
                     {
-                            Clubs += AdvanceSetup.AdvanceClubsBonus.Value;
+                            Clubs += AdvanceConfigSetup.advanceClubsBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Clubs);
                         __result = Clubs;
                         
@@ -246,7 +246,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_crossbows"))
                     {
                                               
-                        Crossbows += BasicSetup.BasicCrossbowsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Crossbows += BasicConfigSetup.basicCrossbowsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Crossbows);
                          __result = Crossbows; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -260,7 +260,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_crossbows"))
                     {
 
-                            Crossbows += AdvanceSetup.AdvanceCrossbowsBonus.Value;
+                            Crossbows += AdvanceConfigSetup.advanceCrossbowsBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Crossbows);
                         __result = Crossbows;
                         
@@ -284,7 +284,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_elementalmagic"))
                     {
                        
-                        ElementalMagic += BasicSetup.BasicElementalMagicBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        ElementalMagic += BasicConfigSetup.basicElementalMagicBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref ElementalMagic);
                          __result = ElementalMagic; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -298,7 +298,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_elementalmagic"))
                     {
 
-                            ElementalMagic += AdvanceSetup.AdvanceElementalMagicBonus.Value;
+                            ElementalMagic += AdvanceConfigSetup.advanceElementalMagciBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref ElementalMagic);
                         __result = ElementalMagic;
                         
@@ -325,7 +325,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_fist"))
                     {
                       
-                        Fists += BasicSetup.BasicFistBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Fists += BasicConfigSetup.basicFistBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Fists);
                          __result = Fists; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -339,7 +339,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_fist"))
                     {
 
-                            Fists += AdvanceSetup.AdvanceFistBonus.Value;
+                            Fists += AdvanceConfigSetup.advanceFistBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Fists);
                         __result = Fists;
                         
@@ -363,7 +363,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_fishing"))
                     {
                                   
-                     Fishing += BasicSetup.BasicFishingBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                     Fishing += BasicConfigSetup.basicFishingBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Fishing);
                          __result = Fishing; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -376,7 +376,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_fishing"))
                     {
-                        Fishing += AdvanceSetup.AdvanceFishingBonus.Value;
+                        Fishing += AdvanceConfigSetup.advanceFishingBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Fishing);
                         __result = Fishing;
                         
@@ -393,7 +393,7 @@ namespace TrophyBuffs.TBuffs.Patches
                         return;
 
                 // Jump has only one effect and only the basic bonus. No advanced branch exists, so
-                // any AdvanceSetup value for jumping is never read here.
+                // any AdvanceConfigSetup value for jumping is never read here.
                 case Skills.SkillType.Jump:
 
                     
@@ -405,7 +405,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_jump"))
                     {
                                  
-                        Jump += BasicSetup.BasicJumpBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Jump += BasicConfigSetup.jumpBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Jump);
                          __result = Jump; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -431,7 +431,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_knives"))
                     {
                                               
-                        Knives += BasicSetup.BasicKnivesBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Knives += BasicConfigSetup.basicKnivesBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Knives);
                          __result = Knives; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -444,7 +444,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_knives"))
                     {
-                            Knives += AdvanceSetup.AdvanceKnivesBonus.Value;
+                            Knives += AdvanceConfigSetup.advanceKnivesBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Knives);
                         __result = Knives;
                         
@@ -468,7 +468,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_pickaxes"))
                     {
                                              
-                        Pickaxes += BasicSetup.BasicPickaxesBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Pickaxes += BasicConfigSetup.basicPickaxesBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Pickaxes);
                          __result = Pickaxes; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -481,7 +481,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_pickaxes"))
                     {
-                            Pickaxes += AdvanceSetup.AdvancePickaxesBonus.Value;
+                            Pickaxes += AdvanceConfigSetup.advancePickaxesBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Pickaxes);
                         __result = Pickaxes;
                         
@@ -505,10 +505,10 @@ namespace TrophyBuffs.TBuffs.Patches
 
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     // The effect name has no "advance_" prefix, but the value added comes from
-                    // AdvanceSetup.
+                    // AdvanceConfigSetup.
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_riding"))
                     {
-                            Riding += AdvanceSetup.AdvanceRidingBonus.Value;
+                            Riding += AdvanceConfigSetup.ridingBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Riding);
                         __result = Riding;
                         
@@ -533,7 +533,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_run"))
                     {
                                       
-                        Run += BasicSetup.BasicRunBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Run += BasicConfigSetup.basicRunBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Run);
                          __result = Run; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -546,7 +546,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_run"))
                     {
-                            Run += AdvanceSetup.AdvanceRunBonus.Value;
+                            Run += AdvanceConfigSetup.advanceRunBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Run);
                         __result = Run; 
                         
@@ -571,7 +571,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_polearms"))
                     {
                                                 
-                        Polearms += BasicSetup.BasicPolearmsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Polearms += BasicConfigSetup.basicPolearmsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Polearms);
                          __result = Polearms; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -584,7 +584,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_polearms"))
                     {
-                            Polearms += AdvanceSetup.AdvancePolearmsBonus.Value;
+                            Polearms += AdvanceConfigSetup.advancePolearmsBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Polearms);
                         __result = Polearms;
                         
@@ -609,7 +609,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_sneak"))
                     {
                                              
-                        Sneak += BasicSetup.BasicSneakBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Sneak += BasicConfigSetup.basicSneakBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Sneak);
                          __result = Sneak; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -622,7 +622,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_sneak"))
                     {
-                            Sneak += AdvanceSetup.AdvanceSneakBonus.Value;
+                            Sneak += AdvanceConfigSetup.advanceSneakBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Sneak);
                         __result = Sneak;
                         
@@ -646,7 +646,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_spears"))
                     {
                                                 
-                        Spears += BasicSetup.BasicSpearsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Spears += BasicConfigSetup.basicSpearsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Spears);
                         __result = Spears; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -659,7 +659,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_spears"))
                     {
-                            Spears += AdvanceSetup.AdvanceSpearsBonus.Value;
+                            Spears += AdvanceConfigSetup.advanceSpearsBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Spears);
                         __result = Spears;
                         
@@ -684,7 +684,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_swim"))
                     {
                                               
-                        Swim += BasicSetup.BasicSwimBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Swim += BasicConfigSetup.basicSwimBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Swim);
                          __result = Swim; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -697,7 +697,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_swim"))
                     {
-                            Swim += AdvanceSetup.AdvanceSwimBonus.Value;
+                            Swim += AdvanceConfigSetup.advanceSwimBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Swim);
                         __result = Swim; 
                         
@@ -721,7 +721,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_swords"))
                     {
                                               
-                        Swords += BasicSetup.BasicSwordsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Swords += BasicConfigSetup.basicSwordsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Swords);
                          __result = Swords; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -734,7 +734,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_swords"))
                     {
-                            Swords += AdvanceSetup.AdvanceSwordsBonus.Value;
+                            Swords += AdvanceConfigSetup.advanceSwordsBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Swords);
                         __result = Swords; 
                         
@@ -761,7 +761,7 @@ namespace TrophyBuffs.TBuffs.Patches
                        
                         // Note the config member spelling Woodcutting, while the skill type is
                         // WoodCutting. The effect name is all lowercase.
-                        WoodCutting += BasicSetup.BasicWoodcuttingBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        WoodCutting += BasicConfigSetup.basicWoodcuttingBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref WoodCutting);
                          __result = WoodCutting; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
 
@@ -774,7 +774,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_woodcutting"))
                     {
-                            WoodCutting += AdvanceSetup.AdvanceWoodcuttingBonus.Value;
+                            WoodCutting += AdvanceConfigSetup.advanceWoodcuttingBonus.Value;
                         __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref WoodCutting);
                         __result = WoodCutting;
                         
