@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using BepInEx.Configuration;
-using BepInEx.Logging;
 using UnityEngine;
 
 namespace BepInEx
@@ -15,16 +14,9 @@ namespace BepInEx
     [AttributeUsage(AttributeTargets.Class)]
     public class BepInPlugin : Attribute
     {
-        public BepInPlugin(string GUID, string Name, string Version)
-        {
-            this.GUID = GUID;
-            this.Name = Name;
-            this.Version = Version;
-        }
+        public BepInPlugin(string GUID, string Name, string Version) => this.GUID = GUID;
 
         public string GUID { get; }
-        public string Name { get; }
-        public string Version { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -37,22 +29,16 @@ namespace BepInEx
             SoftDependency = 2
         }
 
-        public BepInDependency(string DependencyGUID, DependencyFlags Flags = DependencyFlags.HardDependency)
-        {
+        public BepInDependency(string DependencyGUID, DependencyFlags Flags = DependencyFlags.HardDependency) =>
             this.DependencyGUID = DependencyGUID;
-            this.Flags = Flags;
-        }
 
         public string DependencyGUID { get; }
-        public DependencyFlags Flags { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class BepInIncompatibility : Attribute
     {
-        public BepInIncompatibility(string IncompatibilityGUID) => this.IncompatibilityGUID = IncompatibilityGUID;
-
-        public string IncompatibilityGUID { get; }
+        public BepInIncompatibility(string IncompatibilityGUID) { }
     }
 
     public static class Paths
@@ -68,11 +54,9 @@ namespace BepInEx
             BepInPlugin metadata = GetType().GetCustomAttribute<BepInPlugin>();
             Directory.CreateDirectory(Paths.ConfigPath);
             Config = new ConfigFile(Path.Combine(Paths.ConfigPath, metadata.GUID + ".cfg"), true);
-            Logger = Logging.Logger.CreateLogSource(metadata.Name);
         }
 
         public ConfigFile Config { get; }
-        protected ManualLogSource Logger { get; }
     }
 
     public static class ThreadingHelper
@@ -104,8 +88,6 @@ namespace BepInEx.Logging
         private void Log(string level, object data) => Console.Error.WriteLine($"[{level,-7}:{SourceName,10}] {data}");
 
         public void LogDebug(object data) => Log("Debug", data);
-        public void LogInfo(object data) => Log("Info", data);
-        public void LogWarning(object data) => Log("Warning", data);
         public void LogError(object data) => Log("Error", data);
     }
 

@@ -258,8 +258,6 @@ public class Inventory
         if (--item.m_stack <= 0) m_inventory.Remove(item);
         return true;
     }
-
-    public List<ItemDrop.ItemData> GetAllItems() => m_inventory;
 }
 
 public class ItemDrop : MonoBehaviour

@@ -1,29 +1,30 @@
 using System;
 using System.IO;
-using BepInEx;
-using UnityEngine;
+using System.Threading;
+using TrophyBuffs.Example;
 using Xunit;
 
 namespace TrophyBuffs.Tests;
 
 /// <summary>
-/// Does the loader's part once for all tests: points the config folder at a new directory and
-/// creates the plug-in the way BepInEx does, which sends it Awake.
+/// Starts the game world once for all tests, with the config folder in a new directory: the
+/// plug-in is created the way the loader creates it, then the scene and object database wake.
 /// </summary>
 public sealed class GameHost : IDisposable
 {
     public static readonly string ConfigDir = Path.Combine(Path.GetTempPath(), "TrophyBuffsTests-" + Guid.NewGuid().ToString("N"));
     public static string ConfigFile => Path.Combine(ConfigDir, "seltetor.TrophyBuffs.cfg");
 
-    public readonly TBuffsPlugin Plugin;
-
-    public GameHost()
-    {
-        Paths.ConfigPath = ConfigDir;
-        Plugin = new GameObject("BepInEx_Manager").AddComponent<TBuffsPlugin>();
-    }
+    public readonly GameWorld World = GameWorld.Start(ConfigDir);
 
     public void Dispose() => Directory.Delete(ConfigDir, true);
+
+    /// <summary>Waits for what the file watcher does on another thread.</summary>
+    public static void WaitUntil(Func<bool> condition)
+    {
+        for (int i = 0; i < 200 && !condition(); i++) Thread.Sleep(50);
+        Assert.True(condition());
+    }
 }
 
 [CollectionDefinition(nameof(GameHost))]
