@@ -38,7 +38,7 @@ public class SettingsTests(GameHost host)
             EditCfg("Basic Blocking+ Bonus = 10", "Basic Blocking+ Bonus = 50");
             GameHost.WaitUntil(() => Tooltip("TrophyBlob").Contains("+20 Blocking Skill"));
 
-            File.WriteAllText(GameHost.ConfigFile, good.Replace("Basic Blocking+ Bonus = 10", "Basic Blocking+ Bonus = 7") + "\nnot a setting\n");
+            File.WriteAllText(GameHost.ConfigFile, "not a setting\n" + good.Replace("Basic Blocking+ Bonus = 10", "Basic Blocking+ Bonus = 7"));
             GameHost.WaitUntil(() => log.ToString().Contains("There was an issue loading your seltetor.TrophyBuffs.cfg"));
             Assert.Contains("+20 Blocking Skill", Tooltip("TrophyBlob"));
         }
