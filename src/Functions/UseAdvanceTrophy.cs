@@ -247,16 +247,16 @@ namespace TrophyBuffs.Functions
 
                     // The branches choose which of the two buffs to apply from those four flags.
                     // Only the last branch refuses and keeps the trophy.
-                    if ((!hasBasicFishing || !hasAdvanceFishing) && (!hasBasicSwimming || !hasAdvanceSwimming))
+                    if ((!hasBasicFishing && !hasAdvanceFishing) && (!hasBasicSwimming && !hasAdvanceSwimming))
                     {
                         AdvanceBuff.AdvanceFishing(humanoid);
                         AdvanceBuff.AdvanceSwim(humanoid);
                     }
-                    else if ((!hasBasicFishing || !hasAdvanceFishing) && (hasBasicSwimming || hasAdvanceSwimming))
+                    else if ((!hasBasicFishing && !hasAdvanceFishing) && (hasBasicSwimming || hasAdvanceSwimming))
                     {
                         AdvanceBuff.AdvanceFishing(humanoid);
                     }
-                    else if ((hasBasicFishing || hasAdvanceFishing) && (!hasBasicSwimming || !hasAdvanceSwimming))
+                    else if ((hasBasicFishing || hasAdvanceFishing) && (!hasBasicSwimming && !hasAdvanceSwimming))
                     {
                         AdvanceBuff.AdvanceSwim(humanoid);
                     }
