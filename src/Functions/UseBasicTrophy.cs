@@ -279,15 +279,15 @@ namespace TrophyBuffs.Functions
                     var wcEffect = humanoid.GetSEMan().HaveStatusEffect("seltetor_basic_woodcutting");
                     var wcEffect2 = humanoid.GetSEMan().HaveStatusEffect("seltetor_advance_woodcutting");
 
-                    // The else branch below runs only when neither skill has both its basic and
-                    // its advance effect active at once.
-                    if (pickAxeEffect && pickAxeEffect2 || wcEffect && wcEffect2)
+                    // The else branch below runs only when no pickaxes or woodcutting effect of
+                    // either tier is active.
+                    if (pickAxeEffect || pickAxeEffect2 || wcEffect || wcEffect2)
                     {
-                        if ((pickAxeEffect || pickAxeEffect2) && !wcEffect || !wcEffect2)
+                        if ((pickAxeEffect || pickAxeEffect2) && !(wcEffect || wcEffect2))
                         {
                             BasicBuff.BasicWoodcutting(humanoid);
                         }
-                        else if (!pickAxeEffect || !pickAxeEffect2 && (wcEffect || wcEffect2))
+                        else if (!(pickAxeEffect || pickAxeEffect2) && (wcEffect || wcEffect2))
                         {
                             BasicBuff.BasicPickaxes(humanoid);
                         }
