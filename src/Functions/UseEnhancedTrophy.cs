@@ -116,6 +116,13 @@ namespace TrophyBuffs.Functions
                 // Blocking
                 case "BTB_EnhancedTrophy_Blob":
                 {
+                    if (blockingSkill == null)
+                    {
+                        humanoid.Message(MessageHud.MessageType.TopLeft,
+                            "<size=28>You haven't learned the skill yet.</size>");
+                        return;
+                    }
+
                     if (blockingSkill.m_level >= 100f)
                     {
                         humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -175,6 +182,13 @@ namespace TrophyBuffs.Functions
                 // Bows
                 case "BTB_EnhancedTrophy_DraugrElite":
                 {
+                    if (bowsSkill == null)
+                    {
+                        humanoid.Message(MessageHud.MessageType.TopLeft,
+                            "<size=28>You haven't learned the skill yet.</size>");
+                        return;
+                    }
+
                     if (bowsSkill.m_level >= 100f)
                     {
                         humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -200,6 +214,13 @@ namespace TrophyBuffs.Functions
                 // Clubs
                 case "BTB_EnhancedTrophy_GreydwarfBrute":
                 {
+                    if (clubsSkill == null)
+                    {
+                        humanoid.Message(MessageHud.MessageType.TopLeft,
+                            "<size=28>You haven't learned the skill yet.</size>");
+                        return;
+                    }
+
                     if (clubsSkill.m_level >= 100f)
                     {
                         humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -225,6 +246,13 @@ namespace TrophyBuffs.Functions
                 // Crossbows
                 case "BTB_EnhancedTrophy_Wraith":
                 {
+                    if (crossbowsSkill == null)
+                    {
+                        humanoid.Message(MessageHud.MessageType.TopLeft,
+                            "<size=28>You haven't learned the skill yet.</size>");
+                        return;
+                    }
+
                     if (crossbowsSkill.m_level >= 100f)
                     {
                         humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -686,6 +714,13 @@ namespace TrophyBuffs.Functions
                 // Swords
                 case "BTB_EnhancedTrophy_Skeleton":
                 {
+                    if (swordsSkill == null)
+                    {
+                        humanoid.Message(MessageHud.MessageType.TopLeft,
+                            "<size=28>You haven't learned the skill yet.</size>");
+                        return;
+                    }
+
                     if (swordsSkill.m_level >= 100f)
                     {
                         humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -720,6 +755,13 @@ namespace TrophyBuffs.Functions
                         humanoid.GetSkills().m_skillData.TryGetValue(
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Hunting")),
                             out var huntingSkill);
+
+                        if (huntingSkill == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
 
                         if (huntingSkill.m_level >= 100f)
                         {
@@ -776,6 +818,13 @@ namespace TrophyBuffs.Functions
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Cooking")),
                             out var cookingSkill);
 
+                        if (cookingSkill == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (cookingSkill.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -830,6 +879,13 @@ namespace TrophyBuffs.Functions
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Fermenting")),
                             out var fermentingSkill);
 
+                        if (fermentingSkill == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (fermentingSkill.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -844,6 +900,13 @@ namespace TrophyBuffs.Functions
                     }
                     else
                     {
+                        if (blockingSkill == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (blockingSkill.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -938,6 +1001,13 @@ namespace TrophyBuffs.Functions
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Mining")),
                             out var mining);
 
+                        if (mining == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (mining.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -952,6 +1022,13 @@ namespace TrophyBuffs.Functions
                     }
                     else
                     {
+                        if (bowsSkill == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (bowsSkill.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -985,6 +1062,13 @@ namespace TrophyBuffs.Functions
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Building")),
                             out var buildingMod);
 
+                        if (buildingMod == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (buildingMod.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -999,6 +1083,13 @@ namespace TrophyBuffs.Functions
                     }
                     else
                     {
+                        if (clubsSkill == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (clubsSkill.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -1031,6 +1122,13 @@ namespace TrophyBuffs.Functions
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Vitality")),
                             out var vitality);
 
+                        if (vitality == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (vitality.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -1045,6 +1143,13 @@ namespace TrophyBuffs.Functions
                     }
                     else
                     {
+                        if (crossbowsSkill == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (crossbowsSkill.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -1077,6 +1182,13 @@ namespace TrophyBuffs.Functions
                         humanoid.GetSkills().m_skillData.TryGetValue(
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Foraging")),
                             out var foraging);
+
+                        if (foraging == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
 
                         if (foraging.m_level >= 100f)
                         {
@@ -1190,6 +1302,13 @@ namespace TrophyBuffs.Functions
                         humanoid.GetSkills().m_skillData.TryGetValue(
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Ranching")),
                             out var ranching);
+
+                        if (ranching == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
 
                         if (ranching.m_level >= 100f)
                         {
@@ -1307,6 +1426,13 @@ namespace TrophyBuffs.Functions
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("PackHorse")),
                             out var packHorse);
 
+                        if (packHorse == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (packHorse.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -1359,6 +1485,13 @@ namespace TrophyBuffs.Functions
                         humanoid.GetSkills().m_skillData.TryGetValue(
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Tenacity")),
                             out var tenacity);
+
+                        if (tenacity == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
 
                         if (tenacity.m_level >= 100f)
                         {
@@ -1473,6 +1606,13 @@ namespace TrophyBuffs.Functions
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Sailing")),
                             out var sailing);
 
+                        if (sailing == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (sailing.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -1526,6 +1666,13 @@ namespace TrophyBuffs.Functions
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Blacksmithing")),
                             out var blacksmithing);
 
+                        if (blacksmithing == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (blacksmithing.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -1540,6 +1687,13 @@ namespace TrophyBuffs.Functions
                     }
                     else
                     {
+                        if (swordsSkill == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
+
                         if (swordsSkill.m_level >= 100f)
                         {
                             humanoid.Message(MessageHud.MessageType.TopLeft,
@@ -1572,6 +1726,13 @@ namespace TrophyBuffs.Functions
                         humanoid.GetSkills().m_skillData.TryGetValue(
                             (Skills.SkillType)Math.Abs(StringExtensionMethods.GetStableHashCode("Lumberjacking")),
                             out var lumberjacking);
+
+                        if (lumberjacking == null)
+                        {
+                            humanoid.Message(MessageHud.MessageType.TopLeft,
+                                "<size=28>You haven't learned the skill yet.</size>");
+                            return;
+                        }
 
                         if (lumberjacking.m_level >= 100f)
                         {
