@@ -112,6 +112,12 @@ internal abstract class UseSupremeTrophy
 			// This trophy raises Blocking. The level is read directly from blockingSkill here.
 			case "BTB_SupremeTrophy_Blob":
 			{
+				if (blockingSkill == null)
+				{
+					humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+					return;
+				}
+
 				if (blockingSkill!.m_level >= 100f)
 				{
 					humanoid.Message(MessageHud.MessageType.Center,
@@ -162,6 +168,12 @@ internal abstract class UseSupremeTrophy
 			// This trophy raises Bows.
 			case "BTB_SupremeTrophy_DraugrElite":
 			{
+				if (bowsSkill == null)
+				{
+					humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+					return;
+				}
+
 				if (bowsSkill!.m_level >= 100f)
 				{
 					humanoid.Message(MessageHud.MessageType.Center,
@@ -183,6 +195,12 @@ internal abstract class UseSupremeTrophy
 			// This trophy raises Clubs.
 			case "BTB_SupremeTrophy_GreydwarfBrute":
 			{
+				if (clubsSkill == null)
+				{
+					humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+					return;
+				}
+
 				if (clubsSkill!.m_level >= 100f)
 				{
 					humanoid.Message(MessageHud.MessageType.Center,
@@ -203,6 +221,12 @@ internal abstract class UseSupremeTrophy
 			// This trophy raises Crossbows.
 			case "BTB_SupremeTrophy_Wraith":
 			{
+				if (crossbowsSkill == null)
+				{
+					humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+					return;
+				}
+
 				if (crossbowsSkill!.m_level >= 100f)
 				{
 					humanoid.Message(MessageHud.MessageType.Center,
@@ -585,6 +609,12 @@ internal abstract class UseSupremeTrophy
 			// This trophy raises Swords.
 			case "BTB_SupremeTrophy_Skeleton":
 			{
+				if (swordsSkill == null)
+				{
+					humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+					return;
+				}
+
 				if (swordsSkill!.m_level >= 100f)
 				{
 					humanoid.Message(MessageHud.MessageType.Center,
@@ -614,6 +644,12 @@ internal abstract class UseSupremeTrophy
 					// The key follows the same absolute-stable-hash rule as the other extension
 					// skills. "Hunting" must match the registered name.
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode2), out huntingSkill);
+					if (huntingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (huntingSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -668,6 +704,12 @@ internal abstract class UseSupremeTrophy
 					// The key is built from the name "Cooking", and the raise below uses that same
 					// name.
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode3), out cookingSkill);
+					if (cookingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (cookingSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -719,6 +761,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill fermentingSkill;
 					var stableHashCode4 = "Fermenting".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode4), out fermentingSkill);
+					if (fermentingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (fermentingSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -733,6 +781,12 @@ internal abstract class UseSupremeTrophy
 				}
 				else
 				{
+					if (blockingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					// The fallback shares the Blocking bonus with the Blob trophy.
 					if (blockingSkill!.m_level >= 100f)
 					{
@@ -821,6 +875,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill miningSkill;
 					var stableHashCode6 = "Mining".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode6), out miningSkill);
+					if (miningSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (miningSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -835,6 +895,12 @@ internal abstract class UseSupremeTrophy
 				}
 				else
 				{
+					if (bowsSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					// The fallback shares Bows and its bonus with the DraugrElite trophy.
 					if (bowsSkill!.m_level >= 100f)
 					{
@@ -863,6 +929,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill buildingSkill;
 					var stableHashCode7 = "Building".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode7), out buildingSkill);
+					if (buildingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (buildingSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -877,6 +949,12 @@ internal abstract class UseSupremeTrophy
 				}
 				else
 				{
+					if (clubsSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					// The fallback shares Clubs and its bonus with the GreydwarfBrute trophy.
 					if (clubsSkill!.m_level >= 100f)
 					{
@@ -906,6 +984,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill vitalitySkill;
 					var stableHashCode8 = "Vitality".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode8), out vitalitySkill);
+					if (vitalitySkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (vitalitySkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -920,6 +1004,12 @@ internal abstract class UseSupremeTrophy
 				}
 				else
 				{
+					if (crossbowsSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					// The fallback shares Crossbows and its bonus with the Wraith trophy.
 					if (crossbowsSkill!.m_level >= 100f)
 					{
@@ -950,6 +1040,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill foragingSkill;
 					var stableHashCode9 = "Foraging".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode9), out foragingSkill);
+					if (foragingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (foragingSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -1057,6 +1153,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill ranchingSkill;
 					var stableHashCode11 = "Ranching".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode11), out ranchingSkill);
+					if (ranchingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (ranchingSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -1163,6 +1265,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill packHorseSkill;
 					var stableHashCode13 = "PackHorse".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode13), out packHorseSkill);
+					if (packHorseSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (packHorseSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -1211,6 +1319,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill tenacitySkill;
 					var stableHashCode14 = "Tenacity".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode14), out tenacitySkill);
+					if (tenacitySkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (tenacitySkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -1318,6 +1432,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill sailingSkill;
 					var stableHashCode16 = "Sailing".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode16), out sailingSkill);
+					if (sailingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (sailingSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -1368,6 +1488,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill blacksmithingSkill;
 					var stableHashCode17 = "Blacksmithing".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode17), out blacksmithingSkill);
+					if (blacksmithingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (blacksmithingSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,
@@ -1382,6 +1508,12 @@ internal abstract class UseSupremeTrophy
 				}
 				else
 				{
+					if (swordsSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					// The fallback shares Swords and its bonus with the Skeleton trophy.
 					if (swordsSkill!.m_level >= 100f)
 					{
@@ -1412,6 +1544,12 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill lumberjackingSkill;
 					var stableHashCode18 = "Lumberjacking".GetStableHashCode();
 					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode18), out lumberjackingSkill);
+					if (lumberjackingSkill == null)
+					{
+						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
+						return;
+					}
+
 					if (lumberjackingSkill!.m_level >= 100f)
 					{
 						humanoid.Message(MessageHud.MessageType.Center,

@@ -625,6 +625,11 @@ internal abstract class UseSupremeTrophy
                 }
                 else
                 {
+                    if (blockingSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (blockingSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{blockingSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -711,6 +716,11 @@ internal abstract class UseSupremeTrophy
                 }
                 else
                 {
+                    if (bowsSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (bowsSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{bowsSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -746,6 +756,11 @@ internal abstract class UseSupremeTrophy
                 }
                 else
                 {
+                    if (clubsSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (clubsSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{clubsSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -782,6 +797,11 @@ internal abstract class UseSupremeTrophy
                 }
                 else
                 {
+                    if (crossbowsSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (crossbowsSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{crossbowsSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -1101,6 +1121,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasSailingMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Sailing".GetStableHashCode()), out var sailingSkill);
+                    if (sailingSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (sailingSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>Sailing</color> {"Skill is already at max level."}</size>", 0, null);
@@ -1141,6 +1166,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasBlacksmithingMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Blacksmithing".GetStableHashCode()), out var blacksmithingSkill);
+                    if (blacksmithingSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (blacksmithingSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28><color=red>Blacksmithing</color> Skill is already at max level.</size>", 0, null);
@@ -1155,6 +1185,11 @@ internal abstract class UseSupremeTrophy
                 }
                 else
                 {
+                    if (swordsSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (swordsSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{swordsSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -1177,6 +1212,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasLumberjacking)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Lumberjacking".GetStableHashCode()), out var lumberjackingSkill);
+                    if (lumberjackingSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (lumberjackingSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>Lumberjacking</color> {"Skill is already at max level."}</size>", 0, null);
