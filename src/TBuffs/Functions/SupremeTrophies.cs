@@ -133,7 +133,7 @@ internal abstract class SupremeTrophies
         else
             AddSkillBonus(GBR_MEGAbLOCKING, SupremeClubsBonus, "Clubs");
 
-        ItemDrop.ItemData.SharedData GBS_ARMORnegate = CreateSupremeTrophy("GoblinShaman", "TrophyGreydwarfShaman");
+        ItemDrop.ItemData.SharedData GBS_ARMORnegate = CreateSupremeTrophy("GoblinShaman", "TrophyGoblinShaman");
         if (TBuffsPlugin.hasForagingMod)
             AddSkillBonus(GBS_ARMORnegate, SupremeForagingBonus, "Foraging");
         else
