@@ -265,12 +265,12 @@ namespace TrophyBuffs.TBuffs.Functions
                         bool basicFish = humanoid.GetSEMan().HaveStatusEffect("seltetor_basic_fishing"), advanceFish = humanoid.GetSEMan().HaveStatusEffect("seltetor_advance_fishing");
                         bool basicSwim = humanoid.GetSEMan().HaveStatusEffect("seltetor_basic_swim"), advanceSwim = humanoid.GetSEMan().HaveStatusEffect("seltetor_advance_swim");
 
-                        // The fishing buff is applied unless both the basic and the advanced
-                        // fishing effects are active at once. The nested check uses the same rule
+                        // The fishing buff is applied only when neither the basic nor the advanced
+                        // fishing effect is active. The nested check uses the same rule
                         // for swimming.
-                        if(basicFish == false || advanceFish == false)
+                        if(basicFish == false && advanceFish == false)
                         {
-                            if (basicSwim == false || advanceSwim == false)
+                            if (basicSwim == false && advanceSwim == false)
                             {
                                 TBuffs.AdvanceBuff.AdvanceFishing(humanoid);
                                 TBuffs.AdvanceBuff.AdvanceSwim(humanoid);
@@ -282,9 +282,9 @@ namespace TrophyBuffs.TBuffs.Functions
                         }
                         else
                         {
-                            // This branch is reached only when both fishing effects are active, so
+                            // This branch is reached only when a fishing effect is active, so
                             // only the swim buff can still be granted here.
-                            if (basicSwim == false || advanceSwim == false)
+                            if (basicSwim == false && advanceSwim == false)
                             {
                                 TBuffs.AdvanceBuff.AdvanceSwim(humanoid);
                             }
