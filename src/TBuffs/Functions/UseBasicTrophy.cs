@@ -233,16 +233,16 @@ namespace TrophyBuffs.TBuffs.Functions
 				bool pickaxesAdvanceActive = humanoid.GetSEMan().HaveStatusEffect("seltetor_advance_pickaxes");
 				bool woodcutBasicActive = humanoid.GetSEMan().HaveStatusEffect("seltetor_basic_woodcutting");
 				bool woodcutAdvanceActive = humanoid.GetSEMan().HaveStatusEffect("seltetor_advance_woodcutting");
-				if ((!pickaxesBasicActive || !pickaxesAdvanceActive) && (!woodcutBasicActive || !woodcutAdvanceActive))
+				if ((!pickaxesBasicActive && !pickaxesAdvanceActive) && (!woodcutBasicActive && !woodcutAdvanceActive))
 				{
 					BasicBuff.BasicPickaxes(humanoid);
 					BasicBuff.BasicWoodcutting(humanoid);
 				}
-				else if (((pickaxesBasicActive || pickaxesAdvanceActive) && !woodcutBasicActive) || !woodcutAdvanceActive)
+				else if ((pickaxesBasicActive || pickaxesAdvanceActive) && !woodcutBasicActive && !woodcutAdvanceActive)
 				{
 					BasicBuff.BasicWoodcutting(humanoid);
 				}
-				else if (!pickaxesBasicActive || (!pickaxesAdvanceActive && (woodcutBasicActive || woodcutAdvanceActive)))
+				else if (!pickaxesBasicActive && !pickaxesAdvanceActive && (woodcutBasicActive || woodcutAdvanceActive))
 				{
 					BasicBuff.BasicPickaxes(humanoid);
 				}
