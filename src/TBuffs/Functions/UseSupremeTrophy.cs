@@ -111,6 +111,11 @@ internal abstract class UseSupremeTrophy
                 break;
             case "BTB_SupremeTrophy_Blob":
                 // This case raises Blocking; the flow is otherwise the same as the Axes case.
+                if (blockingSkill == null)
+                {
+                    MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                    return;
+                }
                 if (blockingSkill.m_level >= 100)
                 {
                     MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{blockingSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -151,6 +156,11 @@ internal abstract class UseSupremeTrophy
                 break;
             // This case raises Bows; the flow is otherwise the same as the Axes case.
             case "BTB_SupremeTrophy_DraugrElite":
+                if (bowsSkill == null)
+                {
+                    MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                    return;
+                }
                 if (bowsSkill.m_level >= 100)
                 {
                     MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{bowsSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -166,6 +176,11 @@ internal abstract class UseSupremeTrophy
                 zSyncAnimation.SetTrigger("eat");
                 break;
             case "BTB_SupremeTrophy_GreydwarfBrute":
+                if (clubsSkill == null)
+                {
+                    MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                    return;
+                }
                 if (clubsSkill.m_level >= 100)
                 {
                     MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{clubsSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -181,6 +196,11 @@ internal abstract class UseSupremeTrophy
                 zSyncAnimation.SetTrigger("eat");
                 break;
             case "BTB_SupremeTrophy_Wraith":
+                if (crossbowsSkill == null)
+                {
+                    MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                    return;
+                }
                 if (crossbowsSkill.m_level >= 100)
                 {
                     MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{crossbowsSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -486,6 +506,11 @@ internal abstract class UseSupremeTrophy
                 zSyncAnimation.SetTrigger("eat");
                 break;
             case "BTB_SupremeTrophy_Skeleton":
+                if (swordsSkill == null)
+                {
+                    MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                    return;
+                }
                 if (swordsSkill.m_level >= 100)
                 {
                     MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>{swordsSkill.m_info.m_skill}</color> {"Skill is already at max level."}</size>", 0, null);
@@ -513,6 +538,11 @@ internal abstract class UseSupremeTrophy
                     // passed to CheatRaiseSkill below, or the lookup and the raise would address
                     // different skills.
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Lumberjacking".GetStableHashCode()), out var lumberjackingSkill);
+                    if (lumberjackingSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (lumberjackingSkill.m_level >= 100)
                     {
                         // The add-on skill name is written literally here because there is no enum
@@ -564,6 +594,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasCookingMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Cooking".GetStableHashCode()), out var cookingSkill);
+                    if (cookingSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (cookingSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>Cooking</color> {"Skill is already at max level."}</size>", 0, null);
@@ -611,6 +646,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasFermenterSkillMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("FermenterSkill".GetStableHashCode()), out var fermenterSkillSkill);
+                    if (fermenterSkillSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (fermenterSkillSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>FermenterSkill</color> {"Skill is already at max level."}</size>", 0, null);
@@ -702,6 +742,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasMiningMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Mining".GetStableHashCode()), out var miningSkill);
+                    if (miningSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (miningSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>Mining</color> {"Skill is already at max level."}</size>", 0, null);
@@ -742,6 +787,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasBuildingMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Building".GetStableHashCode()), out var buildingSkill);
+                    if (buildingSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (buildingSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>Building</color> {"Skill is already at max level."}</size>", 0, null);
@@ -783,6 +833,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasVitalityMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Vitality".GetStableHashCode()), out var vitalitySkill);
+                    if (vitalitySkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (vitalitySkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>Vitality</color> {"Skill is already at max level."}</size>", 0, null);
@@ -823,6 +878,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasForagingMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Foraging".GetStableHashCode()), out var foragingSkill);
+                    if (foragingSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (foragingSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>Foraging</color> {"Skill is already at max level."}</size>", 0, null);
@@ -911,6 +971,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasRanchingMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Ranching".GetStableHashCode()), out var ranchingSkill);
+                    if (ranchingSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (ranchingSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>Ranching</color> {"Skill is already at max level."}</size>", 0, null);
@@ -996,6 +1061,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasPackHorseMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("PackHorse".GetStableHashCode()), out var packHorseSkill);
+                    if (packHorseSkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (packHorseSkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>PackHorse</color> {"Skill is already at max level."}</size>", 0, null);
@@ -1036,6 +1106,11 @@ internal abstract class UseSupremeTrophy
                 if (TBuffsPlugin.hasTenacityMod)
                 {
                     humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)Math.Abs("Tenacity".GetStableHashCode()), out var tenacitySkill);
+                    if (tenacitySkill == null)
+                    {
+                        MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>", 0, null);
+                        return;
+                    }
                     if (tenacitySkill.m_level >= 100)
                     {
                         MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, $"<size=28><color=red>Tenacity</color> {"Skill is already at max level."}</size>", 0, null);
