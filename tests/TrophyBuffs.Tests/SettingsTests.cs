@@ -24,6 +24,7 @@ public class SettingsTests(GameHost host)
         Assert.Equal("Skill Bonus: <color=orange>+25 Axes Skill</color>\nDuration: <color=orange>15 min/s</color>", Tooltip("TrophyDvergr"));
         Assert.Equal("Skill Bonus: <color=orange>+5 Axes Skill</color>", Tooltip("BTB_SupremeTrophy_Draugr"));
         Assert.Equal("", Tooltip("Copper"));
+        Assert.Equal("", new ItemDrop.ItemData().GetStatusEffectTooltip(1, 0f));
     }
 
     [Fact]

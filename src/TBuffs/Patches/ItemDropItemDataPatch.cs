@@ -32,7 +32,7 @@ namespace TrophyBuffs.TBuffs.Patches
             // Cases are matched on the exact prefab name, which is case-sensitive. A new trophy
             // shows nothing extra until its name is added here. Config values are read on every
             // call, so a changed setting shows up the next time a tooltip is built.
-            switch (__instance?.m_dropPrefab.name)
+            switch (__instance?.m_dropPrefab?.name)
             {
                 case "TrophyDraugr":
                     // For example, with basicAxesBonus at 10 and basicAxesCD at 5, this case adds
