@@ -74,6 +74,22 @@ public class EatingTests(GameHost host)
     }
 
     [Fact]
+    public void TheFrostTrollTrophyAddsOnlyTheSkillWithNoBuffOn()
+    {
+        Learned(Skills.SkillType.Pickaxes, 20);
+        Learned(Skills.SkillType.WoodCutting, 20);
+        Eat("TrophySGolem", out _);
+
+        Eat("TrophyFrostTroll", out _);
+
+        Assert.False(player.GetSEMan().HaveStatusEffect("seltetor_basic_pickaxes"));
+        Assert.Equal(45f, player.GetSkills().GetSkillLevel(Skills.SkillType.Pickaxes));
+        Assert.True(player.GetSEMan().HaveStatusEffect("seltetor_basic_woodcutting"));
+        Assert.Equal(CantUse, Eat("TrophyFrostTroll", out ItemDrop.ItemData bothOn));
+        Assert.True(player.m_inventory.ContainsItem(bothOn));
+    }
+
+    [Fact]
     public void OnlyTheInventoryScreenEatsATrophy()
     {
         Learned(Skills.SkillType.Axes, 20);

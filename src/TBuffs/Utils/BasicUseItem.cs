@@ -342,27 +342,25 @@ namespace TrophyBuffs.TBuffs.Utils
                         var isPickaxesA = humanoid.GetSEMan().HaveStatusEffect("seltetor_advance_pickaxes");
                         var isWCB = humanoid.GetSEMan().HaveStatusEffect("seltetor_basic_woodcutting");
                         var isWCA = humanoid.GetSEMan().HaveStatusEffect("seltetor_advance_woodcutting");
-                        // Each trophy is refused here only when all four boosts are active. With
-                        // any one of them missing, the trophy is eaten and the missing side or
-                        // sides are reapplied.
-                        if (isPickaxesB && isPickaxesA && isWCB && isWCA)
+                        // The trophy is refused when both skills already have a boost of either
+                        // tier. Otherwise it is eaten and only the side with no boost is applied.
+                        if ((isPickaxesB || isPickaxesA) && (isWCB || isWCA))
                         {
                             MessageHud.instance.ShowMessage(MessageHud.MessageType.Center, "<size=28>Can't be use right now.</size>");
                             // This break leaves the switch straight away, so the trophy stays in
                             // the inventory and no eating effect or animation plays.
                             break;
                         }
-                        // The pickaxes boost is reapplied unless both its basic and advanced forms
-                        // are active. For example, with only the basic one active, the pickaxes
-                        // half still runs.
-                        if (!isPickaxesB || !isPickaxesA)
+                        // The pickaxes boost is applied only when neither its basic nor its
+                        // advanced form is active, so the two tiers never stack.
+                        if (!isPickaxesB && !isPickaxesA)
                         {
                             BasicBuffSetup.BasicPickaxes(humanoid);
                         }
-                        // The woodcutting half follows the same rule on its own. If the pickaxes
-                        // effects are all active but woodcutting is not, only woodcutting is
-                        // reapplied, and the trophy is still consumed.
-                        if (!isWCB || !isWCA)
+                        // The woodcutting half follows the same rule on its own. If a pickaxes
+                        // effect is active but no woodcutting one is, only woodcutting is
+                        // applied, and the trophy is still consumed.
+                        if (!isWCB && !isWCA)
                         {
                             BasicBuffSetup.BasicWoodcutting(humanoid);
                         }
