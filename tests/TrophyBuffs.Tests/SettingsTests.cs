@@ -33,14 +33,15 @@ public class SettingsTests(GameHost host)
         string good = File.ReadAllText(GameHost.ConfigFile);
         StringWriter log = new();
         TextWriter stderr = Console.Error;
-        Console.SetError(TextWriter.Synchronized(log));
+        TextWriter synchronizedLog = TextWriter.Synchronized(log);
+        Console.SetError(synchronizedLog);
         try
         {
             EditCfg("Basic Blocking+ Bonus = 10", "Basic Blocking+ Bonus = 50");
             GameHost.WaitUntil(() => Tooltip("TrophyBlob").Contains("+20 Blocking Skill"));
 
             File.WriteAllText(GameHost.ConfigFile, "not a setting\n" + good.Replace("Basic Blocking+ Bonus = 10", "Basic Blocking+ Bonus = 7"));
-            GameHost.WaitUntil(() => log.ToString().Contains("There was an issue loading your seltetor.TrophyBuffs.cfg"));
+            GameHost.WaitUntil(() => { lock (synchronizedLog) return log.ToString().Contains("There was an issue loading your seltetor.TrophyBuffs.cfg"); });
             Assert.Contains("+20 Blocking Skill", Tooltip("TrophyBlob"));
         }
         finally
