@@ -57,167 +57,167 @@ internal abstract class SupremeTrophies
     /// </summary>
     public static void Init()
     {
-        ItemDrop.ItemData.SharedData ABO_FEARofHEIGHTS = CreateSupremeTrophy("Abomination", "TrophyAbomination");
+        ItemDrop.ItemData.SharedData descAbomination = CreateSupremeTrophy("Abomination", "TrophyAbomination");
         // Both branches use the same config entry and differ only in the skill name shown. The
         // add-on flags are read once here, so a later change to them has no effect on the text.
         if (TBuffsPlugin.hasLumberjacking)
-            AddSkillBonus(ABO_FEARofHEIGHTS, SupremeWoodcuttingBonus, "Lumberjacking");
+            AddSkillBonus(descAbomination, SupremeWoodcuttingBonus, "Lumberjacking");
         else
-            AddSkillBonus(ABO_FEARofHEIGHTS, SupremeWoodcuttingBonus, "Woodcutting");
+            AddSkillBonus(descAbomination, SupremeWoodcuttingBonus, "Woodcutting");
 
-        ItemDrop.ItemData.SharedData BLO_Thirst = CreateSupremeTrophy("Blob", "TrophyBlob");
-        AddSkillBonus(BLO_Thirst, SupremeBlockingBonus, "Blocking");
+        ItemDrop.ItemData.SharedData descBlob = CreateSupremeTrophy("Blob", "TrophyBlob");
+        AddSkillBonus(descBlob, SupremeBlockingBonus, "Blocking");
 
-        ItemDrop.ItemData.SharedData BOA_ToughHide = CreateSupremeTrophy("Boar", "TrophyBoar");
-        AddSkillBonus(BOA_ToughHide, SupremeSneakBonus, "Sneak");
+        ItemDrop.ItemData.SharedData descBoar = CreateSupremeTrophy("Boar", "TrophyBoar");
+        AddSkillBonus(descBoar, SupremeSneakBonus, "Sneak");
 
-        ItemDrop.ItemData.SharedData CUL_Corruption = CreateSupremeTrophy("Cultist", "TrophyCultist");
+        ItemDrop.ItemData.SharedData descCultist = CreateSupremeTrophy("Cultist", "TrophyCultist");
         // Here the add-on flag changes both the config entry and the label. A different bonus
         // value is shown depending on whether the add-on is present.
         if (TBuffsPlugin.hasJewelcraftingMod)
-            AddSkillBonus(CUL_Corruption, SupremeJewelcraftingBonus, "Jewelcrafting");
+            AddSkillBonus(descCultist, SupremeJewelcraftingBonus, "Jewelcrafting");
         else
-            AddSkillBonus(CUL_Corruption, SupremeBloodMagicBonus, "Blood Magic");
+            AddSkillBonus(descCultist, SupremeBloodMagicBonus, "Blood Magic");
 
-        ItemDrop.ItemData.SharedData DEA_Greed = CreateSupremeTrophy("Deathsquito", "TrophyDeathsquito");
+        ItemDrop.ItemData.SharedData descDeathsquito = CreateSupremeTrophy("Deathsquito", "TrophyDeathsquito");
         if (TBuffsPlugin.hasVitalityMod)
-            AddSkillBonus(DEA_Greed, SupremeVitalityBonus, "Vitality");
+            AddSkillBonus(descDeathsquito, SupremeVitalityBonus, "Vitality");
         else
-            AddSkillBonus(DEA_Greed, SupremeCrossbowsBonus, "Crossbows");
+            AddSkillBonus(descDeathsquito, SupremeCrossbowsBonus, "Crossbows");
 
-        ItemDrop.ItemData.SharedData DEE_SPEED = CreateSupremeTrophy("Deer", "TrophyDeer");
-        AddSkillBonus(DEE_SPEED, SupremeKnivesBonus, "Knives");
+        ItemDrop.ItemData.SharedData descDeer = CreateSupremeTrophy("Deer", "TrophyDeer");
+        AddSkillBonus(descDeer, SupremeKnivesBonus, "Knives");
 
-        ItemDrop.ItemData.SharedData DRA_SHArPrECISION = CreateSupremeTrophy("Draugr", "TrophyDraugr");
-        AddSkillBonus(DRA_SHArPrECISION, SupremeAxesBonus, "Axes");
+        ItemDrop.ItemData.SharedData descDraugr = CreateSupremeTrophy("Draugr", "TrophyDraugr");
+        AddSkillBonus(descDraugr, SupremeAxesBonus, "Axes");
 
-        ItemDrop.ItemData.SharedData DRE_POISON = CreateSupremeTrophy("DraugrElite", "TrophyDraugrElite");
-        AddSkillBonus(DRE_POISON, SupremeBowsBonus, "Bows");
+        ItemDrop.ItemData.SharedData descDraugrElite = CreateSupremeTrophy("DraugrElite", "TrophyDraugrElite");
+        AddSkillBonus(descDraugrElite, SupremeBowsBonus, "Bows");
 
-        ItemDrop.ItemData.SharedData DRF_STAMINA = CreateSupremeTrophy("DraugrFem", "TrophyDraugrFem");
-        AddSkillBonus(DRF_STAMINA, SupremePolearmsBonus, "Polearms");
+        ItemDrop.ItemData.SharedData descDraugrFem = CreateSupremeTrophy("DraugrFem", "TrophyDraugrFem");
+        AddSkillBonus(descDraugrFem, SupremePolearmsBonus, "Polearms");
 
-        ItemDrop.ItemData.SharedData DVE_SNEAkSTAB = CreateSupremeTrophy("Dvergr", "TrophyDvergr");
+        ItemDrop.ItemData.SharedData descDvergr = CreateSupremeTrophy("Dvergr", "TrophyDvergr");
         if (TBuffsPlugin.hasCookingMod)
-            AddSkillBonus(DVE_SNEAkSTAB, SupremeCookingBonus, "Cooking");
+            AddSkillBonus(descDvergr, SupremeCookingBonus, "Cooking");
         else
-            AddSkillBonus(DVE_SNEAkSTAB, SupremeAxesBonus, "Axes");
+            AddSkillBonus(descDvergr, SupremeAxesBonus, "Axes");
 
-        ItemDrop.ItemData.SharedData FEN_JUMPpOUNCE = CreateSupremeTrophy("Fenring", "TrophyFenring");
+        ItemDrop.ItemData.SharedData descFenring = CreateSupremeTrophy("Fenring", "TrophyFenring");
         if (TBuffsPlugin.hasFarmingMod)
-            AddSkillBonus(FEN_JUMPpOUNCE, SupremeFarmingBonus, "Farming");
+            AddSkillBonus(descFenring, SupremeFarmingBonus, "Farming");
         else
-            AddSkillBonus(FEN_JUMPpOUNCE, SupremeFistBonus, "Fist");
+            AddSkillBonus(descFenring, SupremeFistBonus, "Fist");
 
-        ItemDrop.ItemData.SharedData FRO_VOIDWALKER = CreateSupremeTrophy("FrostTroll", "TrophyFrostTroll");
+        ItemDrop.ItemData.SharedData descFrostTroll = CreateSupremeTrophy("FrostTroll", "TrophyFrostTroll");
         if (TBuffsPlugin.hasLumberjacking)
-            AddSkillBonus(FRO_VOIDWALKER, SupremeWoodcuttingBonus, "Lumberjacking");
+            AddSkillBonus(descFrostTroll, SupremeWoodcuttingBonus, "Lumberjacking");
         else
-            AddSkillBonus(FRO_VOIDWALKER, SupremeWoodcuttingBonus, "Woodcutting");
+            AddSkillBonus(descFrostTroll, SupremeWoodcuttingBonus, "Woodcutting");
 
-        ItemDrop.ItemData.SharedData GJA_TemperatureResistance = CreateSupremeTrophy("Gjall", "TrophyGjall");
+        ItemDrop.ItemData.SharedData descGjall = CreateSupremeTrophy("Gjall", "TrophyGjall");
         if (TBuffsPlugin.hasClimbingMod)
-            AddSkillBonus(GJA_TemperatureResistance, SupremeClimbingBonus, "Climbing");
+            AddSkillBonus(descGjall, SupremeClimbingBonus, "Climbing");
         else
-            AddSkillBonus(GJA_TemperatureResistance, SupremeRunBonus, "Run");
+            AddSkillBonus(descGjall, SupremeRunBonus, "Run");
 
-        ItemDrop.ItemData.SharedData GOB_FRENZY = CreateSupremeTrophy("Goblin", "TrophyGoblin");
+        ItemDrop.ItemData.SharedData descGoblin = CreateSupremeTrophy("Goblin", "TrophyGoblin");
         if (TBuffsPlugin.hasBlacksmithingMod)
-            AddSkillBonus(GOB_FRENZY, SupremeBlacksmithingBonus, "Blacksmithing");
+            AddSkillBonus(descGoblin, SupremeBlacksmithingBonus, "Blacksmithing");
         else
-            AddSkillBonus(GOB_FRENZY, SupremeSwordsBonus, "Swords");
+            AddSkillBonus(descGoblin, SupremeSwordsBonus, "Swords");
 
-        ItemDrop.ItemData.SharedData GBR_MEGAbLOCKING = CreateSupremeTrophy("GoblinBrute", "TrophyGoblinBrute");
+        ItemDrop.ItemData.SharedData descGoblinBrute = CreateSupremeTrophy("GoblinBrute", "TrophyGoblinBrute");
         if (TBuffsPlugin.hasBuildingMod)
-            AddSkillBonus(GBR_MEGAbLOCKING, SupremeBuildingBonus, "Building");
+            AddSkillBonus(descGoblinBrute, SupremeBuildingBonus, "Building");
         else
-            AddSkillBonus(GBR_MEGAbLOCKING, SupremeClubsBonus, "Clubs");
+            AddSkillBonus(descGoblinBrute, SupremeClubsBonus, "Clubs");
 
-        ItemDrop.ItemData.SharedData GBS_ARMORnegate = CreateSupremeTrophy("GoblinShaman", "TrophyGoblinShaman");
+        ItemDrop.ItemData.SharedData descGoblinShaman = CreateSupremeTrophy("GoblinShaman", "TrophyGoblinShaman");
         if (TBuffsPlugin.hasForagingMod)
-            AddSkillBonus(GBS_ARMORnegate, SupremeForagingBonus, "Foraging");
+            AddSkillBonus(descGoblinShaman, SupremeForagingBonus, "Foraging");
         else
-            AddSkillBonus(GBS_ARMORnegate, SupremeElementalMagicBonus, "Elemental Magic");
+            AddSkillBonus(descGoblinShaman, SupremeElementalMagicBonus, "Elemental Magic");
 
-        ItemDrop.ItemData.SharedData GRD_FISHFUR = CreateSupremeTrophy("Greydwarf", "TrophyGreydwarf");
-        AddSkillBonus(GRD_FISHFUR, SupremeFistBonus, "Fist");
+        ItemDrop.ItemData.SharedData descGreydwarf = CreateSupremeTrophy("Greydwarf", "TrophyGreydwarf");
+        AddSkillBonus(descGreydwarf, SupremeFistBonus, "Fist");
 
-        ItemDrop.ItemData.SharedData GBB_ITEMsTEALER = CreateSupremeTrophy("GreydwarfBrute", "TrophyGreydwarfBrute");
-        AddSkillBonus(GBB_ITEMsTEALER, SupremeClubsBonus, "Clubs");
+        ItemDrop.ItemData.SharedData descGreydwarfBrute = CreateSupremeTrophy("GreydwarfBrute", "TrophyGreydwarfBrute");
+        AddSkillBonus(descGreydwarfBrute, SupremeClubsBonus, "Clubs");
 
-        ItemDrop.ItemData.SharedData GBR_SLOWED = CreateSupremeTrophy("GreydwarfShaman", "TrophyGreydwarfShaman");
-        AddSkillBonus(GBR_SLOWED, SupremeSpearsBonus, "Spears");
+        ItemDrop.ItemData.SharedData descGreydwarfShaman = CreateSupremeTrophy("GreydwarfShaman", "TrophyGreydwarfShaman");
+        AddSkillBonus(descGreydwarfShaman, SupremeSpearsBonus, "Spears");
 
-        ItemDrop.ItemData.SharedData GRW_WEIGHTLESS = CreateSupremeTrophy("Growth", "TrophyGrowth");
+        ItemDrop.ItemData.SharedData descGrowth = CreateSupremeTrophy("Growth", "TrophyGrowth");
         if (TBuffsPlugin.hasFermenterSkillMod)
-            AddSkillBonus(GRW_WEIGHTLESS, SupremeFermentingBonus, "FermenterSkill");
+            AddSkillBonus(descGrowth, SupremeFermentingBonus, "FermenterSkill");
         else
-            AddSkillBonus(GRW_WEIGHTLESS, SupremeBlockingBonus, "Blocking");
+            AddSkillBonus(descGrowth, SupremeBlockingBonus, "Blocking");
 
-        ItemDrop.ItemData.SharedData HAR_FASTER = CreateSupremeTrophy("Hare", "TrophyHare");
-        AddSkillBonus(HAR_FASTER, SupremeRunBonus, "Run");
+        ItemDrop.ItemData.SharedData descHare = CreateSupremeTrophy("Hare", "TrophyHare");
+        AddSkillBonus(descHare, SupremeRunBonus, "Run");
 
-        ItemDrop.ItemData.SharedData HAT_AntiTRAP = CreateSupremeTrophy("Hatchling", "TrophyHatchling");
+        ItemDrop.ItemData.SharedData descHatchling = CreateSupremeTrophy("Hatchling", "TrophyHatchling");
         if (TBuffsPlugin.hasMiningMod)
-            AddSkillBonus(HAT_AntiTRAP, SupremeMiningBonus, "Mining");
+            AddSkillBonus(descHatchling, SupremeMiningBonus, "Mining");
         else
-            AddSkillBonus(HAT_AntiTRAP, SupremeBowsBonus, "Bows");
+            AddSkillBonus(descHatchling, SupremeBowsBonus, "Bows");
 
-        ItemDrop.ItemData.SharedData LEE_REGEN = CreateSupremeTrophy("Leech", "TrophyLeech");
-        AddSkillBonus(LEE_REGEN, SupremeFishingBonus, "Fishing");
+        ItemDrop.ItemData.SharedData descLeech = CreateSupremeTrophy("Leech", "TrophyLeech");
+        AddSkillBonus(descLeech, SupremeFishingBonus, "Fishing");
 
-        ItemDrop.ItemData.SharedData LOX_SPEED = CreateSupremeTrophy("Lox", "TrophyLox");
-        AddSkillBonus(LOX_SPEED, SupremeRidingBonus, "Riding");
+        ItemDrop.ItemData.SharedData descLox = CreateSupremeTrophy("Lox", "TrophyLox");
+        AddSkillBonus(descLox, SupremeRidingBonus, "Riding");
 
-        ItemDrop.ItemData.SharedData NEC_DODGE = CreateSupremeTrophy("Neck", "TrophyNeck");
-        AddSkillBonus(NEC_DODGE, SupremeSwimBonus, "Swim");
+        ItemDrop.ItemData.SharedData descNeck = CreateSupremeTrophy("Neck", "TrophyNeck");
+        AddSkillBonus(descNeck, SupremeSwimBonus, "Swim");
 
-        ItemDrop.ItemData.SharedData SEE_MINIMAP = CreateSupremeTrophy("Seeker", "TrophySeeker");
+        ItemDrop.ItemData.SharedData descSeeker = CreateSupremeTrophy("Seeker", "TrophySeeker");
         if (TBuffsPlugin.hasThirdEyeMod)
-            AddSkillBonus(SEE_MINIMAP, SupremeThirdEyeBonus, "ThirdEye");
+            AddSkillBonus(descSeeker, SupremeThirdEyeBonus, "ThirdEye");
         else
-            AddSkillBonus(SEE_MINIMAP, SupremeSpearsBonus, "Spears");
+            AddSkillBonus(descSeeker, SupremeSpearsBonus, "Spears");
 
-        ItemDrop.ItemData.SharedData SKB_PACKHORSE = CreateSupremeTrophy("SeekerBrute", "TrophySeekerBrute");
+        ItemDrop.ItemData.SharedData descSeekerBrute = CreateSupremeTrophy("SeekerBrute", "TrophySeekerBrute");
         if (TBuffsPlugin.hasPackHorseMod)
-            AddSkillBonus(SKB_PACKHORSE, SupremePackHorseBonus, "PackHorse");
+            AddSkillBonus(descSeekerBrute, SupremePackHorseBonus, "PackHorse");
         else
-            AddSkillBonus(SKB_PACKHORSE, SupremePolearmsBonus, "Polearms");
+            AddSkillBonus(descSeekerBrute, SupremePolearmsBonus, "Polearms");
 
-        ItemDrop.ItemData.SharedData SER_FROST = CreateSupremeTrophy("Serpent", "TrophySerpent");
+        ItemDrop.ItemData.SharedData descSerpent = CreateSupremeTrophy("Serpent", "TrophySerpent");
         if (TBuffsPlugin.hasSailingMod)
-            AddSkillBonus(SER_FROST, SupremeSailingBonus, "Sailing");
+            AddSkillBonus(descSerpent, SupremeSailingBonus, "Sailing");
         else
-            AddSkillBonus(SER_FROST, SupremeSwimBonus, "Swim");
+            AddSkillBonus(descSerpent, SupremeSwimBonus, "Swim");
 
-        ItemDrop.ItemData.SharedData SGO_MICRObLOCKS = CreateSupremeTrophy("SGolem", "TrophySGolem");
-        AddSkillBonus(SGO_MICRObLOCKS, SupremePickaxesBonus, "Pickaxes");
+        ItemDrop.ItemData.SharedData descSGolem = CreateSupremeTrophy("SGolem", "TrophySGolem");
+        AddSkillBonus(descSGolem, SupremePickaxesBonus, "Pickaxes");
 
-        ItemDrop.ItemData.SharedData SKE_GhostSpring = CreateSupremeTrophy("Skeleton", "TrophySkeleton");
-        AddSkillBonus(SKE_GhostSpring, SupremeSwordsBonus, "Swords");
+        ItemDrop.ItemData.SharedData descSkeleton = CreateSupremeTrophy("Skeleton", "TrophySkeleton");
+        AddSkillBonus(descSkeleton, SupremeSwordsBonus, "Swords");
 
-        ItemDrop.ItemData.SharedData SKF_ReproDuplicity = CreateSupremeTrophy("SkeletonPoison", "TrophySkeletonPoison");
-        AddSkillBonus(SKF_ReproDuplicity, SupremeBloodMagicBonus, "Blood Magic");
+        ItemDrop.ItemData.SharedData descSkeletonPoison = CreateSupremeTrophy("SkeletonPoison", "TrophySkeletonPoison");
+        AddSkillBonus(descSkeletonPoison, SupremeBloodMagicBonus, "Blood Magic");
 
-        ItemDrop.ItemData.SharedData SUR_SAINT = CreateSupremeTrophy("Surtling", "TrophySurtling");
-        AddSkillBonus(SUR_SAINT, SupremeElementalMagicBonus, "Elemental Magic");
+        ItemDrop.ItemData.SharedData descSurtling = CreateSupremeTrophy("Surtling", "TrophySurtling");
+        AddSkillBonus(descSurtling, SupremeElementalMagicBonus, "Elemental Magic");
 
-        ItemDrop.ItemData.SharedData TIK_VERTIGO = CreateSupremeTrophy("Tick", "TrophyTick");
+        ItemDrop.ItemData.SharedData descTick = CreateSupremeTrophy("Tick", "TrophyTick");
         if (TBuffsPlugin.hasTenacityMod)
-            AddSkillBonus(TIK_VERTIGO, SupremeTenacityBonus, "Tenacity");
+            AddSkillBonus(descTick, SupremeTenacityBonus, "Tenacity");
         else
-            AddSkillBonus(TIK_VERTIGO, SupremeSneakBonus, "Sneak");
+            AddSkillBonus(descTick, SupremeSneakBonus, "Sneak");
 
-        ItemDrop.ItemData.SharedData ULF_SNARE = CreateSupremeTrophy("Ulv", "TrophyUlv");
-        AddSkillBonus(ULF_SNARE, SupremeJumpBonus, "Jump");
+        ItemDrop.ItemData.SharedData descUlv = CreateSupremeTrophy("Ulv", "TrophyUlv");
+        AddSkillBonus(descUlv, SupremeJumpBonus, "Jump");
 
-        ItemDrop.ItemData.SharedData WOL_FORCE = CreateSupremeTrophy("Wolf", "TrophyWolf");
+        ItemDrop.ItemData.SharedData descWolf = CreateSupremeTrophy("Wolf", "TrophyWolf");
         if (TBuffsPlugin.hasRanchingMod)
-            AddSkillBonus(WOL_FORCE, SupremeRanchingBonus, "Ranching");
+            AddSkillBonus(descWolf, SupremeRanchingBonus, "Ranching");
         else
-            AddSkillBonus(WOL_FORCE, SupremeKnivesBonus, "Knives");
+            AddSkillBonus(descWolf, SupremeKnivesBonus, "Knives");
 
-        ItemDrop.ItemData.SharedData WRA_FASTspEED = CreateSupremeTrophy("Wraith", "TrophyWraith");
-        AddSkillBonus(WRA_FASTspEED, SupremeCrossbowsBonus, "Crossbows");
+        ItemDrop.ItemData.SharedData descWraith = CreateSupremeTrophy("Wraith", "TrophyWraith");
+        AddSkillBonus(descWraith, SupremeCrossbowsBonus, "Crossbows");
     }
 }
