@@ -129,9 +129,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.Message(MessageHud.MessageType.Center,
 					$"<size=28><color=red>{blockingSkill.m_info.m_skill} Skill</color> level increased by +{supremeBlockingBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position2 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position2, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position2,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -158,9 +158,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.Message(MessageHud.MessageType.Center,
 					$"<size=28><color=red>{bloodMagicSkill.m_info.m_skill} Skill</color> level increased by +{supremeBloodMagicBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position3 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position3, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position3,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -185,9 +185,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.Message(MessageHud.MessageType.Center,
 					$"<size=28><color=red>{bowsSkill.m_info.m_skill} Skill</color> level increased by +{supremeBowsBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position4 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position4, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position4,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -211,9 +211,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.GetSkills().CheatRaiseSkill(clubsSkill!.m_info.m_skill.ToString(), supremeClubsBonus, false);
 				humanoid.Message(MessageHud.MessageType.Center, $"<size=28><color=red>{clubsSkill.m_info.m_skill} Skill</color> level increased by +{supremeClubsBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position5 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position5, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position5,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -238,9 +238,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.Message(MessageHud.MessageType.Center,
 					$"<size=28><color=red>{crossbowsSkill.m_info.m_skill} Skill</color> level increased by +{supremeCrossbowsBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position6 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position6, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position6,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -265,9 +265,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.GetSkills().CheatRaiseSkill(elementalMagicSkill!.m_info.m_skill.ToString(), supremeElementalMagicBonus, false);
 				humanoid.Message(MessageHud.MessageType.Center, $"<size=28><color=red>{elementalMagicSkill.m_info.m_skill} Skill</color> level increased by +{supremeElementalMagicBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position7 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position7, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position7,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -332,9 +332,9 @@ internal abstract class UseSupremeTrophy
 				// This shared tail runs only when one of the two branches above did not return.
 				// Both outcomes cost one trophy and play the same effects.
 				inventory.RemoveOneItem(item);
-				var position10 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position10, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position10,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -360,9 +360,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.Message(MessageHud.MessageType.Center,
 					$"<size=28><color=red>{fishingSkill.m_info.m_skill} Skill</color> level increased by +{supremeFishingBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position11 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position11, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position11,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -387,9 +387,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.Message(MessageHud.MessageType.Center,
 					$"<size=28><color=red>{jumpSkill.m_info.m_skill} Skill</color> level increased by +{supremeJumpBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position12 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position12, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position12,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -413,9 +413,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.GetSkills().CheatRaiseSkill(knivesSkill!.m_info.m_skill.ToString(), supremeKnivesBonus, false);
 				humanoid.Message(MessageHud.MessageType.Center, $"<size=28><color=red>{knivesSkill!.m_info.m_skill} Skill</color> level increased by +{supremeKnivesBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position13 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position13, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position13,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -440,9 +440,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.Message(MessageHud.MessageType.Center,
 					$"<size=28><color=red>{pickaxesSkill!.m_info.m_skill} Skill</color> level increased by +{supremePickaxesBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position14 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position14, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position14,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -494,9 +494,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.GetSkills().CheatRaiseSkill(runSkill!.m_info.m_skill.ToString(), supremeRunBonus, false);
 				humanoid.Message(MessageHud.MessageType.Center, $"<size=28><color=red>{runSkill.m_info.m_skill} Skill</color> level increased by +{supremeRunBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position16 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position16, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position16,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -520,9 +520,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.GetSkills().CheatRaiseSkill(polearmsSkill!.m_info.m_skill.ToString(), supremePolearmsBonus, false);
 				humanoid.Message(MessageHud.MessageType.Center, $"<size=28><color=red>{polearmsSkill!.m_info.m_skill} Skill</color> level increased by +{supremePolearmsBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position17 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position17, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position17,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -574,9 +574,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.Message(MessageHud.MessageType.Center,
 					$"<size=28><color=red>{spearsSkill.m_info.m_skill} Skill</color> level increased by +{supremeSpearsBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position18 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position18, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position18,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -626,9 +626,9 @@ internal abstract class UseSupremeTrophy
 				humanoid.Message(MessageHud.MessageType.Center,
 					$"<size=28><color=red>{swordsSkill.m_info.m_skill} Skill</color> level increased by +{supremeSwordsBonus}</size>");
 				inventory.RemoveOneItem(item);
-				var position19 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position19, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position19,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -640,10 +640,10 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasHuntingMod)
 				{
 					Skills.Skill huntingSkill;
-					var stableHashCode2 = "Hunting".GetStableHashCode();
+					var stableHashCode = "Hunting".GetStableHashCode();
 					// The key follows the same absolute-stable-hash rule as the other extension
 					// skills. "Hunting" must match the registered name.
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode2), out huntingSkill);
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out huntingSkill);
 					if (huntingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -686,9 +686,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position20 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position20, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position20,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -700,10 +700,10 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasCookingMod)
 				{
 					Skills.Skill cookingSkill;
-					var stableHashCode3 = "Cooking".GetStableHashCode();
+					var stableHashCode = "Cooking".GetStableHashCode();
 					// The key is built from the name "Cooking", and the raise below uses that same
 					// name.
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode3), out cookingSkill);
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out cookingSkill);
 					if (cookingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -745,9 +745,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position21 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position21, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position21,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -759,8 +759,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasFermentingMod)
 				{
 					Skills.Skill fermentingSkill;
-					var stableHashCode4 = "Fermenting".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode4), out fermentingSkill);
+					var stableHashCode = "Fermenting".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out fermentingSkill);
 					if (fermentingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -801,9 +801,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position22 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position22, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position22,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -815,8 +815,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasJewelcraftingMod)
 				{
 					Skills.Skill jewelcraftingSkill;
-					var stableHashCode5 = "Jewelcrafting".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode5), out jewelcraftingSkill);
+					var stableHashCode = "Jewelcrafting".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out jewelcraftingSkill);
 					// An unlearned Jewelcrafting entry gets the same "not learned" message as the
 					// vanilla skills.
 					if (jewelcraftingSkill == null)
@@ -860,9 +860,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position23 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position23, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position23,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -873,8 +873,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasMiningMod)
 				{
 					Skills.Skill miningSkill;
-					var stableHashCode6 = "Mining".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode6), out miningSkill);
+					var stableHashCode = "Mining".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out miningSkill);
 					if (miningSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -914,9 +914,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position24 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position24, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position24,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -927,8 +927,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasBuildingMod)
 				{
 					Skills.Skill buildingSkill;
-					var stableHashCode7 = "Building".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode7), out buildingSkill);
+					var stableHashCode = "Building".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out buildingSkill);
 					if (buildingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -969,9 +969,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position25 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position25, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position25,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -982,8 +982,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasVitalityMod)
 				{
 					Skills.Skill vitalitySkill;
-					var stableHashCode8 = "Vitality".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode8), out vitalitySkill);
+					var stableHashCode = "Vitality".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out vitalitySkill);
 					if (vitalitySkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -1024,9 +1024,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position26 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position26, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position26,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1038,8 +1038,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasForagingMod)
 				{
 					Skills.Skill foragingSkill;
-					var stableHashCode9 = "Foraging".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode9), out foragingSkill);
+					var stableHashCode = "Foraging".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out foragingSkill);
 					if (foragingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -1081,9 +1081,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position27 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position27, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position27,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1094,8 +1094,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasFarmingMod)
 				{
 					Skills.Skill? farmingSkill;
-					var stableHashCode10 = "Farming".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode10), out farmingSkill);
+					var stableHashCode = "Farming".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out farmingSkill);
 					// An unlearned Farming entry ends here with the trophy kept.
 					if (farmingSkill == null)
 					{
@@ -1138,9 +1138,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position28 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position28, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position28,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1151,8 +1151,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasRanchingMod)
 				{
 					Skills.Skill ranchingSkill;
-					var stableHashCode11 = "Ranching".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode11), out ranchingSkill);
+					var stableHashCode = "Ranching".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out ranchingSkill);
 					if (ranchingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -1193,9 +1193,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position29 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position29, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position29,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1209,8 +1209,8 @@ internal abstract class UseSupremeTrophy
 					Skills.Skill? climbingSkill;
 					// The name hashed here and the name passed to CheatRaiseSkill are both
 					// "Climbing". They must stay identical.
-					var stableHashCode12 = "Climbing".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode12), out climbingSkill);
+					var stableHashCode = "Climbing".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out climbingSkill);
 					if (climbingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -1250,9 +1250,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position30 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position30, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position30,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1263,8 +1263,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasPackHorseMod)
 				{
 					Skills.Skill packHorseSkill;
-					var stableHashCode13 = "PackHorse".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode13), out packHorseSkill);
+					var stableHashCode = "PackHorse".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out packHorseSkill);
 					if (packHorseSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -1304,9 +1304,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position31 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position31, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position31,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1317,8 +1317,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasTenacityMod)
 				{
 					Skills.Skill tenacitySkill;
-					var stableHashCode14 = "Tenacity".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode14), out tenacitySkill);
+					var stableHashCode = "Tenacity".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out tenacitySkill);
 					if (tenacitySkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -1360,9 +1360,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position32 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position32, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position32,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1373,8 +1373,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasThirdEyeMod)
 				{
 					Skills.Skill thirdEyeSkill;
-					var stableHashCode15 = "ThirdEye".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode15), out thirdEyeSkill);
+					var stableHashCode = "ThirdEye".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out thirdEyeSkill);
 					// An unlearned ThirdEye entry gets the "not learned" message, and the trophy
 					// is kept.
 					if (thirdEyeSkill == null)
@@ -1417,9 +1417,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position33 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position33, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position33,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1430,8 +1430,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasSailingMod)
 				{
 					Skills.Skill sailingSkill;
-					var stableHashCode16 = "Sailing".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode16), out sailingSkill);
+					var stableHashCode = "Sailing".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out sailingSkill);
 					if (sailingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -1472,9 +1472,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position34 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position34, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position34,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1486,8 +1486,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasBlacksmithingMod)
 				{
 					Skills.Skill blacksmithingSkill;
-					var stableHashCode17 = "Blacksmithing".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode17), out blacksmithingSkill);
+					var stableHashCode = "Blacksmithing".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out blacksmithingSkill);
 					if (blacksmithingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -1528,9 +1528,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position35 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position35, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position35,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
@@ -1542,8 +1542,8 @@ internal abstract class UseSupremeTrophy
 				if (Plugin._hasLumberjackingMod)
 				{
 					Skills.Skill lumberjackingSkill;
-					var stableHashCode18 = "Lumberjacking".GetStableHashCode();
-					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode18), out lumberjackingSkill);
+					var stableHashCode = "Lumberjacking".GetStableHashCode();
+					humanoid.GetSkills().m_skillData.TryGetValue((Skills.SkillType)System.Math.Abs(stableHashCode), out lumberjackingSkill);
 					if (lumberjackingSkill == null)
 					{
 						humanoid.Message(MessageHud.MessageType.Center, "<size=28>You haven't learned the skill yet</size>");
@@ -1586,9 +1586,9 @@ internal abstract class UseSupremeTrophy
 				}
 
 				inventory.RemoveOneItem(item);
-				var position36 = humanoid.transform.position;
-				humanoid.m_consumeItemEffects.Create(position36, Quaternion.identity);
-				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position36,
+				var position = humanoid.transform.position;
+				humanoid.m_consumeItemEffects.Create(position, Quaternion.identity);
+				Object.Instantiate(ZNetScene.instance.GetPrefab("fx_GP_Player"), position,
 					Quaternion.identity);
 				zSyncAnimation.SetTrigger("eat");
 				break;
