@@ -70,7 +70,7 @@ namespace TrophyBuffs.TBuffs.Utils
                             BasicBuffSetup.BasicAxes(humanoid);
                             // Only one unit is removed from the stack, so each use costs exactly
                             // one trophy.
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             // The consume effect is spawned at the character's current position
                             // with no rotation, the same as in every other case.
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
@@ -93,7 +93,7 @@ namespace TrophyBuffs.TBuffs.Utils
                     else
                     {
                         BasicBuffSetup.BasicBlocking(humanoid);
-                        inventory.RemoveOneItem(item); ;
+                        inventory.RemoveOneItem(item);
                         humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                         zSyncAnimation.SetTrigger("eat");
                     }
@@ -119,7 +119,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicBloodMagic(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -141,7 +141,7 @@ namespace TrophyBuffs.TBuffs.Utils
                     else
                     {
                         BasicBuffSetup.BasicBows(humanoid);
-                        inventory.RemoveOneItem(item); ;
+                        inventory.RemoveOneItem(item);
                         humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                         zSyncAnimation.SetTrigger("eat");
                     }
@@ -162,7 +162,7 @@ namespace TrophyBuffs.TBuffs.Utils
                     else
                     {
                         BasicBuffSetup.BasicClubs(humanoid);
-                        inventory.RemoveOneItem(item); ;
+                        inventory.RemoveOneItem(item);
                         humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                         zSyncAnimation.SetTrigger("eat");
                     }
@@ -184,7 +184,7 @@ namespace TrophyBuffs.TBuffs.Utils
                     else
                     {
                         BasicBuffSetup.BasicCrossbows(humanoid);
-                        inventory.RemoveOneItem(item); ;
+                        inventory.RemoveOneItem(item);
                         humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                         zSyncAnimation.SetTrigger("eat");
                     }
@@ -211,7 +211,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicElementalMagic(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -239,7 +239,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicFist(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -269,7 +269,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicFishing(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -298,7 +298,7 @@ namespace TrophyBuffs.TBuffs.Utils
                             // This uses the Jump setup instead of a Basic-prefixed method, which
                             // matches the single effect name checked above.
                             BasicBuffSetup.Jump(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -322,7 +322,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicKnives(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -365,7 +365,7 @@ namespace TrophyBuffs.TBuffs.Utils
                             BasicBuffSetup.BasicWoodcutting(humanoid);
                         }
 
-                        inventory.RemoveOneItem(item); ;
+                        inventory.RemoveOneItem(item);
                         humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                         zSyncAnimation.SetTrigger("eat");
                     }
@@ -387,7 +387,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicRun(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -411,7 +411,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicPolearms(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -434,7 +434,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicSneak(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -458,7 +458,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicSpears(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -481,7 +481,7 @@ namespace TrophyBuffs.TBuffs.Utils
                         else
                         {
                             BasicBuffSetup.BasicSwim(humanoid);
-                            inventory.RemoveOneItem(item); ;
+                            inventory.RemoveOneItem(item);
                             humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                             zSyncAnimation.SetTrigger("eat");
                         }
@@ -498,7 +498,7 @@ namespace TrophyBuffs.TBuffs.Utils
                     else
                     {
                         BasicBuffSetup.BasicSwords(humanoid);
-                        inventory.RemoveOneItem(item); ;
+                        inventory.RemoveOneItem(item);
                         humanoid.m_consumeItemEffects.Create(humanoid.transform.position, Quaternion.identity);
                         zSyncAnimation.SetTrigger("eat");
                     }
