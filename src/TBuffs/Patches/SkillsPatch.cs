@@ -12,22 +12,22 @@ namespace TrophyBuffs.TBuffs.Patches
     [HarmonyPatch]
     class SkillsPatch
     {
-        //袙褘蹕褌 泻芯谐写邪 懈谐褉芯泻 蟹邪锌褉邪褕懈胁邪械褌 褍褉芯胁械薪褜 薪邪胁褘泻邪.
+        //Вызывается когда игрок запрашивает уровень навыка.
         [HarmonyPatch(typeof(Skills), "GetSkillLevel")]
         [HarmonyPostfix]
         public static void GetSkillLevel_Postfix(
           Skills __instance,
-          Skills.SkillType skillType, // 懈褋褏芯写薪褘泄 锌邪褉邪屑械褌褉 Skills.SkillType 泻芯褌芯褉褘泄 芯褌胁械褔邪械褌 蟹邪 褌懈锌 薪邪胁褘泻邪
-          ref float __result // 懈褋褏芯写薪褘泄 锌邪褉邪屑械褌褉 薪邪 胁褘褏芯写械
+          Skills.SkillType skillType, // исходный параметр Skills.SkillType который отвечает за тип навыка
+          ref float __result // исходный параметр на выходе
         )
         {
             // Every case follows the same order: read the raw level, add a bonus only if a
             // matching status effect is present, and always run ModifySkillLevel last. Because the
             // bonus is added before ModifySkillLevel, the game's other effect modifiers act on the
             // boosted level rather than the plain one.
-            switch (skillType) //          锌褉芯胁械褉褟械屑 泻邪泻芯泄 懈屑械薪薪芯 薪邪胁褘泻 薪褍卸薪芯 懈蟹屑械薪懈褌褜 懈 胁褘锌芯谢薪褟械屑 写邪谢褜薪械泄褕懈泄 泻芯写. 
+            switch (skillType) //          проверяем какой именно навык нужно изменить и выполняем дальнейший код. 
             {
-                case Skills.SkillType.Axes: //        懈蟹屑械薪械薪懈械 薪邪胁褘泻邪 褌芯锌芯褉褘 (Axes)
+                case Skills.SkillType.Axes: //        изменение навыка топоры (Axes)
 
                     
                         // This starts again from the stored m_level instead of from __result.
@@ -36,29 +36,29 @@ namespace TrophyBuffs.TBuffs.Patches
                         // they are not dropped.
                         float Axes = __instance.GetSkill(skillType).m_level;
 
-                    // 袩褉芯胁械褉泻邪 芯斜胁懈胁泻懈 胁械褌懈写 薪邪 懈谐褉芯泻械. 袝褋谢懈 写邪 芯斜薪芯胁谢褟械屑 薪邪胁褘泻 薪邪 蟹薪邪褔械薪懈械 锌褉懈谢芯卸械薪懈褟.
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    // Проверка обвивки ветид на игроке. Если да обновляем навык на значение приложения.
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_axes"))
                     {
                             
                             // Worked example: with m_level 20 and a configured bonus of 10, the
                             // value 30 is handed to ModifySkillLevel. Whatever that call produces
                             // from 30 becomes the reported level.
-                            Axes += BasicConfigSetup.basicAxesBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                            Axes += BasicConfigSetup.basicAxesBonus.Value; // добавляем фиксированное значение навык + m_level.
                             // ModifySkillLevel takes the level by ref and may change it in place.
                             // The adjusted value must be read back only after this call.
                             __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Axes);
-                            __result = Axes; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                            __result = Axes; // сохраняем изменения.
                         
 
                         // The return is required. Without it, execution falls through to the
                         // advanced check and the unbuffed path, which would apply the effect
                         // modifiers a second time and overwrite __result.
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     // This is reached only when the basic effect is absent, so the advanced bonus
                     // applies on its own.
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_axes"))
@@ -79,7 +79,7 @@ namespace TrophyBuffs.TBuffs.Patches
                     // effects after being recomputed from m_level.
                     __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Axes);
                     __result = Axes;
-                    // 肖褍薪泻褑懈褟 屑芯卸械褌 锌械褉械写邪胁邪褌褜 蟹薪邪褔械薪懈械 泻 谢褞斜芯屑褍 薪邪胁褘泻褍 锌芯褝褌芯屑褍 懈屑械芯薪薪芯 褌褍褌 胁褘锌芯谢薪褟械屑 蟹邪斜芯屑懈薪邪薪懈械 薪邪胁褘泻芯胁 斜械蟹 斜芯薪褍褋懈泻芯胁.
+                    // Функция может передавать значение к любому навыку поэтому имеонно тут выполняем забоминание навыков без бонусиков.
                     
                         return;
 
@@ -89,22 +89,22 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Blocking = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_blocking"))
                     {
                                               
-                        Blocking += BasicConfigSetup.basicBlockingBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Blocking += BasicConfigSetup.basicBlockingBonus.Value; // добавляем фиксированное значение навык + m_level.
                             __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Blocking);
-                            __result = Blocking; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                            __result = Blocking; // сохраняем изменения.
                         
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_blocking"))
                     {
 
@@ -129,21 +129,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float BloodMagic = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_bloodmagic"))
                     {
                                               
-                        BloodMagic += BasicConfigSetup.basicBloodMagicBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        BloodMagic += BasicConfigSetup.basicBloodMagicBonus.Value; // добавляем фиксированное значение навык + m_level.
                             __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref BloodMagic);
-                            __result = BloodMagic; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                            __result = BloodMagic; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_bloodmagic"))
                     {
 
@@ -168,21 +168,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Bows = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_bows"))
                     {
                                               
-                        Bows += BasicConfigSetup.basicBowsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Bows += BasicConfigSetup.basicBowsBonus.Value; // добавляем фиксированное значение навык + m_level.
                             __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Bows);
-                            __result = Bows; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                            __result = Bows; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_bows"))
                     {
                             Bows += AdvanceConfigSetup.advanceBowsBonus.Value;
@@ -205,21 +205,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Clubs = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_clubs"))
                     {
                                               
-                        Clubs += BasicConfigSetup.basicClubsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Clubs += BasicConfigSetup.basicClubsBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Clubs);
-                         __result = Clubs; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Clubs; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_clubs"))
                     {
                             Clubs += AdvanceConfigSetup.advanceClubsBonus.Value;
@@ -242,21 +242,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Crossbows = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_crossbows"))
                     {
                                               
-                        Crossbows += BasicConfigSetup.basicCrossbowsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Crossbows += BasicConfigSetup.basicCrossbowsBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Crossbows);
-                         __result = Crossbows; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Crossbows; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_crossbows"))
                     {
 
@@ -280,21 +280,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float ElementalMagic = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_elementalmagic"))
                     {
                        
-                        ElementalMagic += BasicConfigSetup.basicElementalMagicBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        ElementalMagic += BasicConfigSetup.basicElementalMagicBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref ElementalMagic);
-                         __result = ElementalMagic; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = ElementalMagic; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_elementalmagic"))
                     {
 
@@ -321,21 +321,21 @@ namespace TrophyBuffs.TBuffs.Patches
                         // The local is named Fists, but it holds the Unarmed skill level.
                         float Fists = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_fist"))
                     {
                       
-                        Fists += BasicConfigSetup.basicFistBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Fists += BasicConfigSetup.basicFistBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Fists);
-                         __result = Fists; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Fists; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_fist"))
                     {
 
@@ -359,21 +359,21 @@ namespace TrophyBuffs.TBuffs.Patches
                         float Fishing = __instance.GetSkill(skillType).m_level;
 
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_fishing"))
                     {
                                   
-                     Fishing += BasicConfigSetup.basicFishingBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                     Fishing += BasicConfigSetup.basicFishingBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Fishing);
-                         __result = Fishing; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Fishing; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_fishing"))
                     {
                         Fishing += AdvanceConfigSetup.advanceFishingBonus.Value;
@@ -399,20 +399,20 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Jump = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     // The effect name has no "basic_" prefix, unlike most skills, but it still
                     // adds the basic bonus.
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_jump"))
                     {
                                  
-                        Jump += BasicConfigSetup.jumpBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Jump += BasicConfigSetup.jumpBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Jump);
-                         __result = Jump; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Jump; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
 
@@ -427,21 +427,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Knives = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_knives"))
                     {
                                               
-                        Knives += BasicConfigSetup.basicKnivesBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Knives += BasicConfigSetup.basicKnivesBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Knives);
-                         __result = Knives; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Knives; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_knives"))
                     {
                             Knives += AdvanceConfigSetup.advanceKnivesBonus.Value;
@@ -464,21 +464,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Pickaxes = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_pickaxes"))
                     {
                                              
-                        Pickaxes += BasicConfigSetup.basicPickaxesBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Pickaxes += BasicConfigSetup.basicPickaxesBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Pickaxes);
-                         __result = Pickaxes; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Pickaxes; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_pickaxes"))
                     {
                             Pickaxes += AdvanceConfigSetup.advancePickaxesBonus.Value;
@@ -498,12 +498,12 @@ namespace TrophyBuffs.TBuffs.Patches
 
                 // Riding has only one effect, and it adds the advanced bonus. No basic bonus is
                 // ever applied to this skill.
-                case Skills.SkillType.Ride://邪写胁邪薪褋 斜邪褎
+                case Skills.SkillType.Ride://адванс баф
 
                     
                         float Riding = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     // The effect name has no "advance_" prefix, but the value added comes from
                     // AdvanceConfigSetup.
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_riding"))
@@ -529,21 +529,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Run = __instance.GetSkill(skillType).m_level;
                      
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_run"))
                     {
                                       
-                        Run += BasicConfigSetup.basicRunBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Run += BasicConfigSetup.basicRunBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Run);
-                         __result = Run; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Run; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_run"))
                     {
                             Run += AdvanceConfigSetup.advanceRunBonus.Value;
@@ -567,21 +567,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Polearms = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_polearms"))
                     {
                                                 
-                        Polearms += BasicConfigSetup.basicPolearmsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Polearms += BasicConfigSetup.basicPolearmsBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Polearms);
-                         __result = Polearms; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Polearms; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_polearms"))
                     {
                             Polearms += AdvanceConfigSetup.advancePolearmsBonus.Value;
@@ -605,21 +605,21 @@ namespace TrophyBuffs.TBuffs.Patches
                         float Sneak = __instance.GetSkill(skillType).m_level;
 
                     
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_sneak"))
                     {
                                              
-                        Sneak += BasicConfigSetup.basicSneakBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Sneak += BasicConfigSetup.basicSneakBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Sneak);
-                         __result = Sneak; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Sneak; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_sneak"))
                     {
                             Sneak += AdvanceConfigSetup.advanceSneakBonus.Value;
@@ -642,21 +642,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Spears = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_spears"))
                     {
                                                 
-                        Spears += BasicConfigSetup.basicSpearsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Spears += BasicConfigSetup.basicSpearsBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Spears);
-                        __result = Spears; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                        __result = Spears; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_spears"))
                     {
                             Spears += AdvanceConfigSetup.advanceSpearsBonus.Value;
@@ -680,21 +680,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Swim = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_swim"))
                     {
                                               
-                        Swim += BasicConfigSetup.basicSwimBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Swim += BasicConfigSetup.basicSwimBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Swim);
-                         __result = Swim; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Swim; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_swim"))
                     {
                             Swim += AdvanceConfigSetup.advanceSwimBonus.Value;
@@ -717,21 +717,21 @@ namespace TrophyBuffs.TBuffs.Patches
                     
                         float Swords = __instance.GetSkill(skillType).m_level;
 
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_swords"))
                     {
                                               
-                        Swords += BasicConfigSetup.basicSwordsBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        Swords += BasicConfigSetup.basicSwordsBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref Swords);
-                         __result = Swords; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = Swords; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_swords"))
                     {
                             Swords += AdvanceConfigSetup.advanceSwordsBonus.Value;
@@ -755,23 +755,23 @@ namespace TrophyBuffs.TBuffs.Patches
                         float WoodCutting = __instance.GetSkill(skillType).m_level;
 
                     
-                    #region 袛芯斜邪胁谢械薪懈械 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_basic_woodcutting"))
                     {
                        
                         // Note the config member spelling Woodcutting, while the skill type is
                         // WoodCutting. The effect name is all lowercase.
-                        WoodCutting += BasicConfigSetup.basicWoodcuttingBonus.Value; // 写芯斜邪胁谢褟械屑 褎懈泻褋懈褉芯胁邪薪薪芯械 蟹薪邪褔械薪懈械 薪邪胁褘泻 + m_level.
+                        WoodCutting += BasicConfigSetup.basicWoodcuttingBonus.Value; // добавляем фиксированное значение навык + m_level.
                          __instance.m_player.GetSEMan().ModifySkillLevel(skillType, ref WoodCutting);
-                         __result = WoodCutting; // 褋芯褏褉邪薪褟械屑 懈蟹屑械薪械薪懈褟.
+                         __result = WoodCutting; // сохраняем изменения.
 
 
 
                         return;
-                        // 胁褘褏芯写懈屑 懈蟹 lot 锌芯褌芯屑褍 褔褌芯 "__result" 褍褋褌邪薪芯胁谢械薪 胁褘褕械. 胁褋械 胁 褎褍薪泻褑懈懈 胁褘锌芯谢薪械薪芯, 写邪谢褜薪械泄褕械泄褕懈泄 泻芯写 薪械 薪褍卸械薪.
+                        // выходим из lot потому что "__result" установлен выше. все в функции выполнено, дальнейшейший код не нужен.
                     }
                     #endregion
-                    #region 袛芯斜邪胁谢械薪懈械 邪写胁邪薪褋 斜芯薪褍褋邪 泻 薪邪胁褘泻褍
+                    #region Добавление адванс бонуса к навыку
                     if (__instance.m_player.GetSEMan().HaveStatusEffect("seltetor_advance_woodcutting"))
                     {
                             WoodCutting += AdvanceConfigSetup.advanceWoodcuttingBonus.Value;
