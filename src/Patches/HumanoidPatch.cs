@@ -8,7 +8,7 @@ namespace TrophyBuffs.Patches
   {
     [HarmonyPostfix]
     [HarmonyPatch(typeof(Humanoid), nameof(Humanoid.UseItem))]
-    private static void HumanoidUseItem_Prefix(Humanoid __instance, Inventory inventory, ItemDrop.ItemData item, bool fromInventoryGui, ZSyncAnimation ___m_zanim)
+    private static void HumanoidUseItem_Postfix(Humanoid __instance, Inventory inventory, ItemDrop.ItemData item, bool fromInventoryGui, ZSyncAnimation ___m_zanim)
     {
       // A null inventory falls back to the humanoid's own inventory before checking whether it
       // still holds the item.
